@@ -1,0 +1,504 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using StringsEx;
+using System.Drawing;
+using System.Threading;
+using Telnorel.EnhancedControls;
+
+namespace Telnorel {
+    public partial class b4p {
+
+        /// <summary>
+        /// Timer handler that selects an entry in the property list and then re-checks houses; the
+        /// counter is a local string, so nothing persists between ticks.
+        /// </summary>
+        string __propertyform_pmselect_tick() {
+            string _propertyform_pmselect_tick , _1_propertytimer = "";
+            try 
+            {
+                {
+                    _1_propertytimer = "0";
+                    // The counter is reset to "0" on every tick just above, so this always selects
+                    // the first list item; the increment below never carries over to the next
+                    // tick.
+                    if (((_1_propertytimer == "" ? 0d : double.Parse(_1_propertytimer, cul)) < __propertyform_listbox1.Items.Count)) {
+                        __propertyform_listbox1.SelectedIndex = (int) (_1_propertytimer == "" ? 0d : double.Parse(_1_propertytimer, cul));
+                    }
+                    _1_propertytimer = (((_1_propertytimer == "" ? 0d : double.Parse(_1_propertytimer, cul)) + 1d)).ToString(cul);
+                    // The timer is disabled only when the counter equals the item count, and the
+                    // counter is always "1" here, so this happens only for a list with exactly one
+                    // item.
+                    if (LCompareEqual(_1_propertytimer, __propertyform_listbox1.Items.Count.ToString(cul))) {
+                        __propertyform_pmselect.Enabled = bool.Parse("false".ToLower(cul));
+                    }
+                    // Runs on every tick, including ticks after the list has been re-selected.
+                    __pacmate_housescheck();
+
+                    _propertyform_pmselect_tick = "";
+                    return _propertyform_pmselect_tick;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_propertyform_pmselect_tick"); return "";}
+        }
+        string __propertyform_addhouses(string var__propertyform_a) {
+            string _propertyform_addhouses , _2_propertystatus = "", _3_rrutilcheck = "";
+            try 
+            {
+                {
+                    _2_propertystatus = var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 15];
+                    // Houses are offered only for ordinary streets; a status of "utility" or
+                    // "railroad" in column 15 excludes them.
+                    if (!(LCompareEqual(_2_propertystatus==null ? "" : _2_propertystatus, "utility")) && !(LCompareEqual(var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 15] ?? "", "railroad"))) {
+                        _3_rrutilcheck = "true";
+                    }
+                    else {
+                        _3_rrutilcheck = "false";
+                    }
+                    if (_3_rrutilcheck.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+                        __buyform_combobox1.Items.Add((object)"Houses");
+                    } 
+
+                    _propertyform_addhouses = "";
+                    return _propertyform_addhouses;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_propertyform_addhouses"); return "";}
+        }
+        string __propertyform_addhotel(string var__propertyform_a) {
+            string _propertyform_addhotel;
+            try 
+            {
+                {
+                    // Hotel is offered only when the house count is at least 4; a count of 5 (an
+                    // existing hotel) also passes this test.
+                    if (((var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 11]==null ? 0d : double.Parse(var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 11]==""?"0":var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 11], cul)) >= 4d)) {
+                        __buyform_combobox1.Items.Add((object)"Hotel");
+                    }
+
+                    _propertyform_addhotel = "";
+                    return _propertyform_addhotel;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_propertyform_addhotel"); return "";}
+        }
+        string __propertyform_utilitydeed() {
+            string _propertyform_utilitydeed;
+            try 
+            {
+                {
+                    ((int) MessageBox.Show("If one utility is owned then rent is 4 times the number on the dice. If both utilities are owned by the same person then rent is 10 times the number on the dice. The mortgage value is $75", "Utility Deed", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+
+                    _propertyform_utilitydeed = "";
+                    return _propertyform_utilitydeed;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_propertyform_utilitydeed"); return "";}
+        }
+        /// <summary>
+        /// Handles a player who cannot pay a debt: either prompts to mortgage more or declares
+        /// bankruptcy.
+        /// </summary>
+        string __propertyform_notenoughmoney() {
+            string _propertyform_notenoughmoney , _4_notenough = "", _5_propertynum = "", _6_propertyowner1 = "", _7_propertystatus = "";
+            try 
+            {
+                {
+                    _5_propertynum = "0";
+                    _4_notenough = "0";
+                    // Scans property indices 0 through 38 only; the loop stops before 39, so index
+                    // 39 is never checked. It also stops early at the first hit.
+                    while (!(LCompareEqual(_5_propertynum, "39")) && !(LCompareEqual(_4_notenough, "1"))) {
+                        if ((_6_propertyowner1 = var__main_properties[(int) (_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)), 1])!=null) {
+                            _6_propertyowner1 = var__main_properties[(int) (_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)), 1];
+                        }
+                        else {
+                            _6_propertyowner1 = "";
+                        }
+                        // A property counts only if its owner (column 1) matches the current
+                        // player's name (player column 0) and its mortgage flag (column 9) is
+                        // "no".
+                        if (CompareEqual(_6_propertyowner1, var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 0] ?? "")) {
+                            _7_propertystatus = var__main_properties[(int) (_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)), 9];
+                            if (LCompareEqual(_7_propertystatus==null ? "" : _7_propertystatus, "no")) {
+                                _4_notenough = "1";
+                            }
+                        }
+                        _5_propertynum = (((_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)) + 1d)).ToString(cul);
+                    }
+                    // If the player still owns an unmortgaged property, they are told to mortgage
+                    // it; only when none is left does the player go bankrupt.
+                    if (LCompareEqual(_4_notenough, "1")) {
+                        ((int) MessageBox.Show("You still do not have enough money and you still have some properties to mortgage.", "not enough money", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                        _propertyform_notenoughmoney = "";
+                        return _propertyform_notenoughmoney;
+                    } 
+                    else {
+                        __player1_bankrupt2();
+                    }
+
+                    _propertyform_notenoughmoney = "";
+                    return _propertyform_notenoughmoney;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_propertyform_notenoughmoney"); return "";}
+        }
+        string __buyform_buy_click() {
+            string _buyform_buy_click , _9_cost = "", _10_houseshotelsend = "", _11_checkbox4 = "", _13_hotelcost = "", _17_housecost = "";
+            try 
+            {
+                {
+                    _9_cost = "0";
+                    if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Houses") {
+                        // Houses after purchase = chosen amount + houses already built, e.g. 3
+                        // chosen on a property with 2 gives 5, which is over 4 and is refused
+                        // below.
+                        _10_houseshotelsend = ((double) (__buyform_num1.Value) + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11], cul))).ToString(cul);
+                        if (((_10_houseshotelsend == "" ? 0d : double.Parse(_10_houseshotelsend, cul)) > 4d)) {
+                            ((int) MessageBox.Show("You do not have enough room for that many houses. Try a lesser number", "Too Many Houses", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                            _buyform_buy_click = "";
+                            return _buyform_buy_click;
+                        }
+                        // Cost = per-building price (column 12) × chosen amount, e.g. 50 × 3 =
+                        // 150; compared against the player's cash in column 14 of the player
+                        // table.
+                        _9_cost = ((var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul)) * (double) (__buyform_num1.Value)).ToString(cul);
+                        if ((_9_cost == "" ? 0d : double.Parse(_9_cost, cul)) > (var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 14]==null ? 0d : double.Parse(var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 14]==""?"0":var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 14], cul))) {
+                            ((int) MessageBox.Show("You can not afford that many houses. Try a lesser number, or try again later.", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                            _buyform_buy_click = "";
+                            return _buyform_buy_click;
+                        }
+                        else {
+                            // Same product as the affordability check, recomputed in the other
+                            // operand order; the result is identical.
+                            _9_cost = ((double) (__buyform_num1.Value) * (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul))).ToString(cul);
+                            if ((double) (__buyform_num1.Value) > 1d) {
+                                _17_housecost = "houses";
+                            } 
+                            else {
+                                _17_housecost = "house";
+                            }
+
+                            // The count and the word "house"/"houses" are joined with no space
+                            // between them.
+                            _11_checkbox4 = ((int) MessageBox.Show("You are going to buy " + __buyform_num1.Value.ToString(cul) + _17_housecost + " for a total dollar value of " + _9_cost + ". Do you want to proceed with your transaction?", "Transaction", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                            // 6 is the numeric value of DialogResult.Yes; any other answer leaves
+                            // money and houses unchanged.
+                            if (LCompareEqual(_11_checkbox4, "6")) {
+                                __player1_decreasemoney(_9_cost);
+                                this.Other.Sound(Path.Combine(b4pdir, "Construction site.wav"));
+                                // Blocks the UI thread for four seconds while the sound plays; the
+                                // form does not respond during this time.
+                                System.Threading.Thread.Sleep(4000);
+                                // House count (column 11) is raised only after the money has been
+                                // taken and the sound has played; rent is then recomputed from
+                                // this new count, so the order must stay count first, rent second.
+                                var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = ((var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11], cul)) + (double) (__buyform_num1.Value)).ToString(cul);
+                                // Must run after column 11 is updated, because rent is chosen from
+                                // the current house count.
+                                __buyform_renttest();
+                                // Caps the number box at 4 after a purchase; the room check above
+                                // uses the same limit of 4 houses per property.
+                                __buyform_numberboxadjust();
+                                __buyform_close_click();
+                                _buyform_buy_click = "";
+                                return _buyform_buy_click;
+                            } 
+                            else {
+                                _buyform_buy_click = "";
+                                return _buyform_buy_click;
+                            }
+                        }
+                    }
+                    else if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Hotel") {
+                        // Called before the prompt; its result is not checked here, so the hotel
+                        // purchase goes on whatever it finds.
+                        __buyform_checknumberofhouses();
+                        _13_hotelcost = ((int) MessageBox.Show("You are buying a hotel for $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12] ?? "") + " to proceed click yes or click no to cancel", "Buying Hotel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                        if (LCompareEqual(_13_hotelcost, "6")) {
+                            // A hotel is stored as a house count of 5, one past the 4-house
+                            // maximum, so rent lookups that test 0–4 never match a hotel.
+                            var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = "5";
+                            // Rent becomes the hotel rent in column 7 directly; the rent
+                            // recalculation method is not used for hotels, since it has no branch
+                            // for a count of 5.
+                            var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 2] = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 7] ?? "";
+                            // The hotel price is the same column 12 used per house, charged once;
+                            // unlike the house path there is no affordability check before the
+                            // money is taken.
+                            _9_cost = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12] ?? "";
+                            __player1_decreasemoney(_9_cost);
+                            this.Other.Sound(Path.Combine(b4pdir, "Construction site.wav"));
+                            // Pauses the UI thread for 2.5 seconds while the build sound plays.
+                            System.Threading.Thread.Sleep(2500);
+                            // The four houses replaced by the hotel go back to the bank's stock
+                            // and one hotel leaves it; both counters are numbers kept as strings.
+                            var__main_remaininghouses = ((var__main_remaininghouses == "" ? 0d : double.Parse(var__main_remaininghouses, cul)) + 4d).ToString(cul);
+                            var__main_remaininghotels = ((var__main_remaininghotels == "" ? 0d : double.Parse(var__main_remaininghotels, cul)) - 1d).ToString(cul);
+                            if ((_10_houseshotelsend = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0])!=null) {
+                                _10_houseshotelsend = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0];
+                            }
+                            else {
+                                _10_houseshotelsend = "";
+                            }
+                            ((int) MessageBox.Show(_10_houseshotelsend + " now has a rent of $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 2] ?? ""), "Property Rent", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                        }
+                        else {
+                            _buyform_buy_click = "";
+                            return _buyform_buy_click;
+                        }
+                    }
+                    // Reached only after a confirmed hotel purchase, or when the selection is
+                    // neither "Houses" nor "Hotel"; the house path closes the window itself.
+                    __buyform_close_click();
+
+                    _buyform_buy_click = "";
+                    return _buyform_buy_click;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_buy_click"); return "";}
+        }
+        /// <summary>
+        /// Recomputes the current rent (column 2) of the selected property from its house count and
+        /// shows the result.
+        /// </summary>
+        string __buyform_renttest() {
+            string _buyform_renttest , _18_p = "", _19_pnumber = "";
+            try 
+            {
+                {
+                    _18_p = var__buyform_propertynum;
+                    // Maps house count (column 11) to rent: 0 → column 14, 1–4 → columns 3–6. Any
+                    // other count, including 5 for a hotel, leaves column 2 as it was.
+                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "0")) {
+                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 14] ?? "";
+                    }
+                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "1")) {
+                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 3] ?? "";
+                    }
+                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "2")) {
+                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 4] ?? "";
+                    }
+                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "3")) {
+                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 5] ?? "";
+                    }
+                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "4")) {
+                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 6] ?? "";
+                    }
+                    if ((_19_pnumber = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 0])!=null) {
+                        _19_pnumber = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 0];
+                    }
+                    else {
+                        _19_pnumber = "";
+                    }
+                    ((int) MessageBox.Show(_19_pnumber + " new rent is " + (var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] ?? ""), "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+
+                    _buyform_renttest = "";
+                    return _buyform_renttest;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_renttest"); return "";}
+        }
+        string __buyform_sell_click() {
+            string _buyform_sell_click , _20_checkmortgage = "", _21_propertyownerp = "";
+            try 
+            {
+                {
+                    if ((_20_checkmortgage = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 9])!=null) {
+                        _20_checkmortgage = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 9];
+                    }
+                    else {
+                        _20_checkmortgage = "";
+                    }
+                    // Selling anything is allowed only when the mortgage flag is exactly "no"; a
+                    // missing flag counts as mortgaged and shows the payback message.
+                    if (LCompareEqual(_20_checkmortgage, "no")) {
+                        // A selection other than the three known entries falls through without
+                        // doing anything.
+                        if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Houses") {
+                            __buyform_sellinghouses();
+                            _buyform_sell_click = "";
+                            return _buyform_sell_click;
+                        } 
+                        else if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Hotel") {
+                            __buyform_sellinghotel();
+                            _buyform_sell_click = "";
+                            return _buyform_sell_click;
+                        } 
+                        else if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Property") {
+                            __buyform_sellingproperty();
+                            _buyform_sell_click = "";
+                            return _buyform_sell_click;
+                        }
+                    }
+                    else {
+                        if ((_21_propertyownerp = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0])!=null) {
+                            _21_propertyownerp = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0];
+                        }
+                        else {
+                            _21_propertyownerp = "";
+                        }
+                        ((int) MessageBox.Show(_21_propertyownerp + " is currently mortgaged. You must pay back the mortgage value of $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 8] ?? "") + " before you can sell this property or any of it's buildings.", "Property Mortgaged", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                        _buyform_sell_click = "";
+                        return _buyform_sell_click;
+                    }
+                    _buyform_sell_click = "";
+                    return _buyform_sell_click;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_sell_click"); return "";}
+        }
+        string __buyform_close_click() {
+            string _buyform_close_click;
+            try 
+            {
+                {
+                    __buyform_num1.Value = new decimal(1);
+                    __buyform_combobox1.Items.Clear();
+                    // Sets the flag before closing so the form's close handler knows the close was
+                    // intended and does not shut down the whole program.
+                    var__buyform_dnclose = "true";
+                    __buyform_form1.close();
+                    // Resets the first-focus flag so the next opening selects the first combo item
+                    // again and restarts the change timer.
+                    var__buyform_firsttime = "0";
+                    if (__buyform_comboboxchange.Enabled.ToString(cul).ToLower(cul) == "true") {
+                        __buyform_comboboxchange.Enabled = bool.Parse("false".ToLower(cul));
+                    }
+                    __propertyform_form1.Text = "Properties";
+                    // The property window is re-enabled here; it must be disabled while this
+                    // window is open.
+                    __propertyform_form1.Enabled = bool.Parse("true".ToLower(cul));
+                    __propertyform_form1.Focus();
+
+                    _buyform_close_click = "";
+                    return _buyform_close_click;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_close_click"); return "";}
+        }
+        string __buyform_help_click() {
+            string _buyform_help_click;
+            try 
+            {
+                {
+                    ((int) MessageBox.Show("In the combobox you can have up to three options depending on the property. If property is selected, then you only have the option to sell the property if you wish. You can do this by clicking the sell button. If Houses is in the combobox then a number select box will appear. scroll up or down to select the number of houses that you wish to buy or sell and click the appropriate button. If hotel is selected then press the appropriate button to either buy or sell your hotel. In order for hotel to be in the combobox you must have four houses on the property. Click close when you are finished", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+
+                    _buyform_help_click = "";
+                    return _buyform_help_click;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_help_click"); return "";}
+        }
+        string __buyform_form1_close() {
+            string _buyform_form1_close;
+            try 
+            {
+                {
+                    // Any close that did not come through the Close button, such as the window's
+                    // own close box, ends the application.
+                    if ((!(var__buyform_dnclose.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+                        if (mainForm != null) {
+                            mainForm.Close();
+                        } 
+                        else {
+                            CloseProgram();
+                        }
+                        _buyform_form1_close = "";
+                        return _buyform_form1_close;
+                    }
+
+                    _buyform_form1_close = "";
+                    return _buyform_form1_close;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_form1_close"); return "";}
+        }
+        string __buyform_bf1_gotfocus() {
+            string _buyform_bf1_gotfocus;
+            try 
+            {
+                {
+                    // The layout is applied once per run; the flag is never reset in these
+                    // handlers, so later openings keep the first layout.
+                    if ((!(var__buyform_alreadysized.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+                        var__buyform_alreadysized = "true";
+                        // The control named cancel is hidden and relabelled "Help"; the visible
+                        // help control sits 5 pixels to its right.
+                        __buyform_cancel.Visible = bool.Parse("false".ToLower(cul));
+                        __buyform_cancel.Font = new Font(__buyform_cancel.Font.Name, 12f, __buyform_cancel.Font.Style);
+                        __buyform_cancel.Height = 20;
+                        __buyform_cancel.Left = 40;
+                        __buyform_cancel.Top = 40;
+                        __buyform_cancel.Width = 72;
+                        __buyform_cancel.Text = "Help";
+                        __buyform_close.Top = 80;
+                        __buyform_close.Font = new Font(__buyform_close.Font.Name, 12f, __buyform_close.Font.Style);
+                        __buyform_close.Left = 40;
+                        __buyform_close.Width = 60;
+                        __buyform_close.Height = 20;
+                        __buyform_help.Font = new Font(__buyform_help.Font.Name, 12f, __buyform_help.Font.Style);
+                        __buyform_help.Height = 20;
+                        // Buttons are laid out left to right with 5-pixel gaps, e.g. help.Left =
+                        // 40 + 72 + 5 = 117 and buy.Left = 40 + 60 + 5 = 105.
+                        __buyform_help.Left = (int) (((double) (__buyform_cancel.Left / 1) + (double) (__buyform_cancel.Width / 1) + 5d) * 1d);
+                        __buyform_help.Top = 40;
+                        __buyform_help.Width = 48;
+                        __buyform_buy.Font = new Font(__buyform_buy.Font.Name, 12f, __buyform_buy.Font.Style);
+                        __buyform_buy.Height = 20;
+                        __buyform_buy.Left = (int) (((double) (__buyform_close.Left / 1) + (double) (__buyform_close.Width / 1) + 5d) * 1d);
+                        __buyform_buy.Top = 80;
+                        __buyform_buy.Width = 38;
+                        __buyform_sell.Font = new Font(__buyform_sell.Font.Name, 12f, __buyform_sell.Font.Style);
+                        __buyform_sell.Height = 20;
+                        __buyform_sell.Left = (int) (((double) (__buyform_buy.Left / 1) + (double) (__buyform_buy.Width / 1) + 5d) * 1d);
+                        __buyform_sell.Top = 80;
+                        __buyform_sell.Width = 50;
+                        __buyform_sell.Visible = bool.Parse("true".ToLower(cul));
+                        __buyform_sell.Enabled = bool.Parse("true".ToLower(cul));
+                        __buyform_num1.Left = 40;
+                        __buyform_num1.Top = 110;
+                        // Width is the screen width minus the 40-pixel left margin, so the control
+                        // reaches the screen's right edge.
+                        __buyform_num1.Width = (int) (((double) (Screen.PrimaryScreen.Bounds.Width / 1d) - 40d) * 1d);
+                        __buyform_combobox1.Font = new Font(__buyform_combobox1.Font.Name, 12f, __buyform_combobox1.Font.Style);
+                        __buyform_combobox1.Height = 90;
+                        __buyform_combobox1.Left = 40;
+                        __buyform_combobox1.Top = 130;
+                        __buyform_combobox1.Width = (int) (((double) (Screen.PrimaryScreen.Bounds.Width / 1d) - 40d) * 1d);
+                        __buyform_form1.Text = "Manage Properties Window";
+                    }
+                    if (LCompareEqual(var__buyform_firsttime, "0")) {
+                        __buyform_combobox1.Focus();
+                        // Assumes the combo box already has at least one item; an empty list makes
+                        // this throw, and the exception is then reported by the catch below.
+                        __buyform_combobox1.SelectedIndex = 0;
+                        __buyform_comboboxchange.Enabled = bool.Parse("true".ToLower(cul));
+                        var__buyform_firsttime = "1";
+                    }
+                    // A "Property" entry allows only selling, so the Buy button is hidden for it.
+                    if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Property") {
+                        __buyform_buy.Visible = bool.Parse("false".ToLower(cul));
+                    }
+
+                    _buyform_bf1_gotfocus = "";
+                    return _buyform_bf1_gotfocus;
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_bf1_gotfocus"); return "";}
+        }
+        string __buyform_numberboxadjust() {
+            try 
+            {
+                {
+                    // Sets the most houses one action may choose to 4, the per-property limit.
+                    __buyform_num1.Maximum = new decimal(4);
+                    __buyform_num1.Refresh();
+                    return "";
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_numberboxadjust"); return "";}
+        }
+
+    }
+}
