@@ -211,9 +211,10 @@ namespace Telnorel {
                         }
                     }
                     else if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Hotel") {
-                        // Called before the prompt; its result is not checked here, so the hotel
-                        // purchase goes on whatever it finds.
-                        __buyform_checknumberofhouses();
+                        // A hotel is bought only on a square with four houses and no hotel yet.
+                        if (__buyform_checknumberofhouses() != "true") {
+                            return "";
+                        }
                         _13_hotelcost = ((int) MessageBox.Show("You are buying a hotel for $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12] ?? "") + " to proceed click yes or click no to cancel", "Buying Hotel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
                         if (LCompareEqual(_13_hotelcost, "6")) {
                             // A hotel is stored as a house count of 5, one past the 4-house
@@ -498,6 +499,129 @@ namespace Telnorel {
                 }
             } catch ( Exception e ) {
              ShowError(e, "_buyform_numberboxadjust"); return "";}
+        }
+
+        /// <summary>
+        /// Follows the combo box's selection: Houses shows Buy, Sell and the number box, Hotel
+        /// shows Buy and Sell, Property shows only Sell.
+        /// </summary>
+        string __buyform_comboboxchange_tick() {
+            string _22_selected = "";
+            try 
+            {
+                {
+                    if (__buyform_combobox1.SelectedIndex < 0) {
+                        return "";
+                    }
+                    _22_selected = __buyform_combobox1.Items[__buyform_combobox1.SelectedIndex] as string;
+                    __buyform_buy.Visible = _22_selected != "Property";
+                    __buyform_num1.Visible = _22_selected == "Houses";
+                    __buyform_sell.Visible = bool.Parse("true".ToLower(cul));
+                    return "";
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_comboboxchange_tick"); return "";}
+        }
+        /// <summary>
+        /// Returns "true" when the square holds exactly four houses, the only count a hotel can
+        /// be built on; otherwise it says why not and returns "false".
+        /// </summary>
+        string __buyform_checknumberofhouses() {
+            try 
+            {
+                {
+                    if (LCompareEqual(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] ?? "", "4")) {
+                        return "true";
+                    }
+                    ((int) MessageBox.Show("A hotel can only be built on a property with four houses and no hotel.", "Buying Hotel", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                    return "false";
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_checknumberofhouses"); return "false";}
+        }
+        /// <summary>
+        /// Sells the chosen number of houses back to the bank for half the house price (column 12)
+        /// each; the rent goes back down with the house count.
+        /// </summary>
+        string __buyform_sellinghouses() {
+            string _23_houses = "", _24_value = "";
+            try 
+            {
+                {
+                    _23_houses = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] ?? "";
+                    if ((_23_houses == "" ? 0d : double.Parse(_23_houses, cul)) > 4d || (double) (__buyform_num1.Value) > (_23_houses == "" ? 0d : double.Parse(_23_houses, cul))) {
+                        ((int) MessageBox.Show("You do not have that many houses on this property. Try a lesser number", "Too Many Houses", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                        return "";
+                    }
+                    _24_value = ((double) (__buyform_num1.Value) * double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul) / 2d).ToString(cul);
+                    if (LCompareEqual(((int) MessageBox.Show("You are going to sell " + __buyform_num1.Value.ToString(cul) + " houses for a total dollar value of " + _24_value + ". Do you want to proceed with your transaction?", "Transaction", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul), "6")) {
+                        __player1_increasemoney(_24_value);
+                        var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = ((_23_houses == "" ? 0d : double.Parse(_23_houses, cul)) - (double) (__buyform_num1.Value)).ToString(cul);
+                        var__main_remaininghouses = ((var__main_remaininghouses == "" ? 0d : double.Parse(var__main_remaininghouses, cul)) + (double) (__buyform_num1.Value)).ToString(cul);
+                        __buyform_renttest();
+                        __buyform_close_click();
+                    }
+                    return "";
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_sellinghouses"); return "";}
+        }
+        /// <summary>
+        /// Sells the hotel back to the bank for half its price; the square goes back to four
+        /// houses, which leave the bank's stock, and their rent.
+        /// </summary>
+        string __buyform_sellinghotel() {
+            string _25_value = "";
+            try 
+            {
+                {
+                    if (!LCompareEqual(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] ?? "", "5")) {
+                        ((int) MessageBox.Show("There is no hotel on this property.", "Selling Hotel", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                        return "";
+                    }
+                    _25_value = (double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul) / 2d).ToString(cul);
+                    if (LCompareEqual(((int) MessageBox.Show("You are selling your hotel for $" + _25_value + " to proceed click yes or click no to cancel", "Selling Hotel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul), "6")) {
+                        __player1_increasemoney(_25_value);
+                        var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = "4";
+                        var__main_remaininghouses = ((var__main_remaininghouses == "" ? 0d : double.Parse(var__main_remaininghouses, cul)) - 4d).ToString(cul);
+                        var__main_remaininghotels = ((var__main_remaininghotels == "" ? 0d : double.Parse(var__main_remaininghotels, cul)) + 1d).ToString(cul);
+                        __buyform_renttest();
+                        __buyform_close_click();
+                    }
+                    return "";
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_sellinghotel"); return "";}
+        }
+        /// <summary>
+        /// Sells the square back to the bank for its mortgage value (column 8). Its buildings are
+        /// sold first, at half the house price each (a hotel counts as five buildings).
+        /// </summary>
+        string __buyform_sellingproperty() {
+            string _26_buildings = "", _27_value = "";
+            try 
+            {
+                {
+                    _26_buildings = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] ?? "";
+                    _27_value = ((_26_buildings == "" ? 0d : double.Parse(_26_buildings, cul)) * double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul) / 2d + double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 8], cul)).ToString(cul);
+                    if (LCompareEqual(((int) MessageBox.Show("You are going to sell " + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0] ?? "") + " and its buildings to the bank for $" + _27_value + ". Do you want to proceed with your transaction?", "Selling Property", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul), "6")) {
+                        __player1_increasemoney(_27_value);
+                        if (LCompareEqual(_26_buildings, "5")) {
+                            var__main_remaininghotels = ((var__main_remaininghotels == "" ? 0d : double.Parse(var__main_remaininghotels, cul)) + 1d).ToString(cul);
+                        }
+                        else {
+                            var__main_remaininghouses = ((var__main_remaininghouses == "" ? 0d : double.Parse(var__main_remaininghouses, cul)) + (_26_buildings == "" ? 0d : double.Parse(_26_buildings, cul))).ToString(cul);
+                        }
+                        var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 1] = "";
+                        var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = "0";
+                        var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 2] = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 14];
+                        __propertyform_listbox1.Items.Remove(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0]);
+                        __buyform_close_click();
+                    }
+                    return "";
+                }
+            } catch ( Exception e ) {
+             ShowError(e, "_buyform_sellingproperty"); return "";}
         }
 
     }

@@ -1,16 +1,8 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
-using BlindHtml;
-using Wave;
-using Serialize;
 using Bitwise;
-using windowsevents;
-using ReportandQuestion;
-using PmsStream;
 using HTTP;
-using Buffer;
-using libsapidotnetwrapper;
 using System.Windows.Forms;
 using System.IO;
 using Telnorel.EnhancedControls; namespace Telnorel {
@@ -269,6 +261,48 @@ public partial class b4p
             }
 
             return funcResult;
+        }
+
+        /// <summary>
+        /// Cuts the authorization number into the two-character pieces that alpha holds and
+        /// decodes them. A number that does not cut into known pieces leaves authentication as it
+        /// was.
+        /// </summary>
+        string __authorization_splitauthorization()
+        {
+            string i = "";
+            double Dbl_t, tDbl;
+
+            try
+            {
+                __authorization_auth.Clear();
+                if (var__authorization_authnumber.Length % 2 != 0)
+                {
+                    return "";
+                }
+                i = "0";
+                Dbl_t = var__authorization_authnumber.Length - 2;
+                tDbl = 0;
+                while (tDbl <= Dbl_t)
+                {
+                    if (__authorization_alpha.IndexOf(var__authorization_authnumber.Substring((int)((i == "") ? 0d : Double.Parse(i, cul)), 2)) == -1)
+                    {
+                        __authorization_auth.Clear();
+                        return "";
+                    }
+                    __authorization_auth.Add(var__authorization_authnumber.Substring((int)((i == "") ? 0d : Double.Parse(i, cul)), 2));
+                    i = (tDbl = tDbl + 2).ToString(cul);
+                }
+                if (__authorization_auth.Count == 0)
+                {
+                    return "";
+                }
+                __authorization_decode();
+                return "";
+            }
+            catch (Exception e) {
+                ShowError(e, "_authorization_splitauthorization");
+                return "";}
         }
 
         string __authorization_decode()

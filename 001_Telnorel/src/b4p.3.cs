@@ -7,10 +7,8 @@ using System.Threading;
 using System.Text;
 using System.IO;
 using System.Data.SqlClient;
-using Microsoft.WindowsCE.Forms;
 
 using Telnorel.EnhancedControls;
-using Other = Telnorel.Classes.Other;
 using StringsEx;
 #endregion
 

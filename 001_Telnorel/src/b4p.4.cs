@@ -7,10 +7,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Telnorel;
-using Telnorel.BasicBSC;
 using Telnorel.EnhancedControls;
-using Microsoft.WindowsCE.Forms;
-using Tools;
 using System.Collections.Generic;
 using StringsEx;
 

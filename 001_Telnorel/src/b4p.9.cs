@@ -147,11 +147,11 @@ _tempvar10 = (var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(
 // Column 2 starts as a copy of the value just read into column 14.
 var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),2]=_tempvar10;
 // Corner, card and tax spaces are given the owner "monopoly". No player name matches that owner,
-// so these spaces never appear in a player's property list. The match is on the exact text,
-// including the leading space in " Community Chest", so it must agree with the file byte for byte.
+// so these spaces never appear in a player's property list. The match is on the exact text, the
+// same names the landing check in __board_propertycheck matches, so it must agree with the file.
 if (LCompareEqual((var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0]==null) ? "" : var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0],"Go") ||
 LCompareEqual((var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0]==null) ? "" : var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0],"Chance") ||
-LCompareEqual((var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0]==null) ? "" : var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0]," Community Chest") ||
+LCompareEqual((var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0]==null) ? "" : var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0],"Community Chest") ||
 LCompareEqual((var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0]==null) ? "" : var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0],"Jail") ||
 LCompareEqual((var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0]==null) ? "" : var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0],"Free Parking") ||
 LCompareEqual((var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0]==null) ? "" : var__main_properties[(int)(_sendercontrol =="" ? 0 : double.Parse(_sendercontrol,System.Globalization.NumberFormatInfo.InvariantInfo)),0],"Go To Jail") ||
@@ -380,6 +380,12 @@ ShowError(_e,"_main_shownames");return "" ;}
 string __main_closemainprogram()
 {
 try {
+if ((mainForm != null)){
+mainForm.Close();
+} else
+{
+this.CloseProgram();
+}
 return "" ;
 } catch (Exception _e) {
 ShowError(_e,"_main_closemainprogram");return "" ;}

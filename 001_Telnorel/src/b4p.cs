@@ -262,11 +262,12 @@ using Telnorel.EnhancedControls;
                 b4pdir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
                 cPPC = "true";
 
-                // CodeBase comes back as a "file:\" path here, so the six-character prefix is
-                // stripped to leave a plain directory. cPPC becomes "false" only when that prefix
-                // was present and the platform is not Windows CE; otherwise it stays "true".
-                if(b4pdir.StartsWith("file:\\")) {
-                    b4pdir = b4pdir.Remove(0, 6);
+                // Off the device, CodeBase comes back as a "file:\" path on Windows and "file:/"
+                // elsewhere, so the "file:" prefix (and a backslash after it) is stripped to leave
+                // the exe's absolute folder. cPPC becomes "false" only when that prefix was present
+                // and the platform is not Windows CE; otherwise it stays "true".
+                if(b4pdir.StartsWith("file:")) {
+                    b4pdir = b4pdir.Remove(0, 5).TrimStart('\\');
                     if(System.Environment.OSVersion.Platform != System.PlatformID.WinCE) {
                         cPPC = "false";
                     }
