@@ -390,6 +390,9 @@ __propertyform_propertylist();
 __propertyform_form1.Text = "Properties";
 __propertyform_listbox1.SelectedIndex = 0;
 __propertyform_listbox1.Focus();
+// The fine is taken once the Properties form's Close has cleared the stop flag.
+var__board_stop = "1";
+while (LCompareEqual(var__board_stop, "1")) { Application.DoEvents(); }
 } else {
 return "";
 }

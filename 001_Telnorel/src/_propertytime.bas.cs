@@ -361,11 +361,13 @@ public partial class b4p {
 			__player1_increaselocationcycle(__board_steps);
 			__board_propertycheck();
 			// Column 17 is the jail flag. If landing on the square sent the player to jail, the
-			// extra roll is lost and the turn passes.
+			// extra roll is lost and the turn passes, ending this turn as the three-doubles branch does.
 			__board_temp = var__player1_player[(int)(var__player1_playnum == "" ? 0 : double.Parse(var__player1_playnum, cul)), 17];
 			if (this.LCompareEqual(__board_temp == null ? "" : __board_temp, "1"))
 			{
+				__board_roll.Enabled = bool.Parse("true".ToLower(cul));
 				__board_switchplayer();
+				return "";
 			}
 			__board_roll.Enabled = bool.Parse("true".ToLower(cul));
 			__board_player.Focus();

@@ -173,8 +173,7 @@ namespace Telnorel
 				{
 					if(((var__propertyform_b = var__player1_player[(int)double.Parse(var__player1_playnum == ""?"0":var__player1_playnum, cul), 14]) == null ? 0 : double.Parse(var__propertyform_b == "" ? "0" : var__propertyform_b, cul)) < 50)
 					{
-						__propertyform_notenoughmoney();
-						return "";
+						if (__propertyform_notenoughmoney() != "bankrupt") return "";
 					}
 				}
 				// When rent is pending the player must be able to pay the rent in column 2 of the
@@ -183,8 +182,7 @@ namespace Telnorel
 				{
 					if(((var__propertyform_c = var__player1_player[(int)double.Parse(var__player1_playnum == ""?"0":var__player1_playnum, cul), 14]) == null ? 0 : double.Parse(var__propertyform_c == "" ? "0" : var__propertyform_c, cul)) < ((var__propertyform_d = var__main_properties[(int)double.Parse(__player1_getlocation(), cul), 2]) == null ? 0 : double.Parse(var__propertyform_d == "" ? "0" : var__propertyform_d, cul)))
 					{
-						__propertyform_notenoughmoney();
-						return "";
+						if (__propertyform_notenoughmoney() != "bankrupt") return "";
 					}
 				}
 				// The pending-rent flag is cleared only after both checks pass, so an early return

@@ -48,8 +48,8 @@ namespace Telnorel {
                 {
                     _2_propertystatus = var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 15];
                     // Houses are offered only for ordinary streets; a status of "utility" or
-                    // "railroad" in column 15 excludes them.
-                    if (!(LCompareEqual(_2_propertystatus==null ? "" : _2_propertystatus, "utility")) && !(LCompareEqual(var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 15] ?? "", "railroad"))) {
+                    // "rail" in column 15 excludes them.
+                    if (!(LCompareEqual(_2_propertystatus==null ? "" : _2_propertystatus, "utility")) && !(LCompareEqual(var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 15] ?? "", "rail"))) {
                         _3_rrutilcheck = "true";
                     }
                     else {
@@ -106,9 +106,8 @@ namespace Telnorel {
                 {
                     _5_propertynum = "0";
                     _4_notenough = "0";
-                    // Scans property indices 0 through 38 only; the loop stops before 39, so index
-                    // 39 is never checked. It also stops early at the first hit.
-                    while (!(LCompareEqual(_5_propertynum, "39")) && !(LCompareEqual(_4_notenough, "1"))) {
+                    // Scans property indices 0 through 39, stopping early at the first hit.
+                    while (!(LCompareEqual(_5_propertynum, "40")) && !(LCompareEqual(_4_notenough, "1"))) {
                         if ((_6_propertyowner1 = var__main_properties[(int) (_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)), 1])!=null) {
                             _6_propertyowner1 = var__main_properties[(int) (_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)), 1];
                         }
@@ -134,7 +133,11 @@ namespace Telnorel {
                         return _propertyform_notenoughmoney;
                     } 
                     else {
+                        // Nothing is left to raise money on: the player is out, nothing stays
+                        // owed, and the caller closes the form.
                         __player1_bankrupt2();
+                        var__board_payrent1 = "0";
+                        return "bankrupt";
                     }
 
                     _propertyform_notenoughmoney = "";

@@ -1005,6 +1005,14 @@ htControls.Add(@"__pacmate_spaces",__pacmate_spaces);
             __propertyform_deed.AddEvents();
             __propertyform_form1.Controls.Add( __propertyform_deed );
             htControls.Add(@"__propertyform_deed",__propertyform_deed);
+            __propertyform_statistics = new Telnorel.EnhancedControls.CEnhancedButton(this);
+            __propertyform_statistics.name = @"__propertyform_statistics";
+            __propertyform_statistics.Text = @"Statistics";
+            __propertyform_statistics.Enabled = true;
+            __propertyform_statistics.Visible = true;
+            __propertyform_statistics.AddEvents();
+            __propertyform_form1.Controls.Add( __propertyform_statistics );
+            htControls.Add(@"__propertyform_statistics",__propertyform_statistics);
             __propertyform_buyandsell = new Telnorel.EnhancedControls.CEnhancedButton(this);
             __propertyform_buyandsell.name = @"__propertyform_buyandsell";
             

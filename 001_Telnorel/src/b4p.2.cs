@@ -368,12 +368,12 @@ namespace Telnorel
                 if (var__board_fromcard.ToLower(cul) == "true")
                 { g = ((g == "" ? 0 : double.Parse(g, cul)) * 2).ToString(cul); var__board_fromcard = "false"; }
                 MessageBox.Show("You have landed on " + ((i = var__main_properties[(int)(c == "" ? 0 : double.Parse(c, cul)), 0]) == null ? "" : i) + " you owe " + ((l = var__main_properties[(int)(c == "" ? 0 : double.Parse(c, cul)), 1]) == null ? "" : l) + " $" + g, "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString(cul);
-                // Unlike payrent, not having enough money stops here, so nothing is deducted and
-                // nothing is credited.
+                // As in payrent, a player short of the rent raises money first and then pays; the
+                // square's current rent (column 2), which that shortfall path reads, is this rent.
                 if (((m = var__player1_player[(int)(var__player1_playnum == "" ? 0 : double.Parse(var__player1_playnum, cul)), 14]) == null ? 0 : double.Parse(m == "" ? "0" : m, cul)) < (g == "" ? 0 : double.Parse(g, cul)))
                 {
+                    var__main_properties[(int)(c == "" ? 0 : double.Parse(c, cul)), 2] = g;
                     __board_notenoughmoney();
-                    return "";
                 }
                 __player1_decreasemoney (g);
                 // An empty owner name skips the owner search, which would otherwise loop past the

@@ -118,7 +118,8 @@ namespace Telnorel {
 					// repeat the same action.
 					var__board_propform = "0";
 					__board_mortgagetobuy((__player1_getlocation()));
-					;
+					// The roll's own hand-over found the board disabled, so the turn passes here.
+					__board_switchplayer();
 				}
 				if ((LCompareEqual(var__board_propform, "3"))) {
 					var__board_propform = "0";
@@ -154,7 +155,7 @@ namespace Telnorel {
 					// __pacmate_mortgage with the shortfall and returns.
 					if ((LCompareEqual((((computerFlag == null) ? "" : computerFlag)), "1"))) { __pacmate_mortgage(needed);  return ""; };
 					__player1_bankrupt2();
-					;
+					return "";
 				}
 				unmortgaged = "0";
 				square = "0";

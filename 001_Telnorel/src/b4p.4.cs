@@ -52,14 +52,6 @@ namespace Telnorel {
 				// focus goes to pay.
 				if  (((cardCount==null)? 0 : double.Parse(((jailCards=="")? "0" : jailCards),cul))<1) {
 					__jailchoice_card.Enabled=bool.Parse("false".ToLower(cul));
-					if  (__jailchoice_card.Enabled.ToString(cul).ToLower(cul)=="false") {
-						String cardCountAgain=var__player1_player[(int)((var__player1_playnum=="")? 0 : double.Parse(var__player1_playnum,cul)),18];
-						jailCardsAgain=cardCountAgain;
-						if  (((cardCountAgain==null)? 0 : double.Parse(((jailCardsAgain=="")? "0" : jailCardsAgain),cul))>0) {
-							__jailchoice_card.Enabled=bool.Parse("true".ToLower(cul));
-							__jailchoice_card.Visible=bool.Parse("true".ToLower(cul));
-						}
-					}
 					if  (__jailchoice_pay.Enabled.ToString(cul).ToLower(cul)=="false") {
 						__jailchoice_pay.Enabled=bool.Parse("true".ToLower(cul));
 					}
@@ -67,6 +59,15 @@ namespace Telnorel {
 						__jailchoice_roll.Enabled=bool.Parse("true".ToLower(cul));
 					}
 					__jailchoice_pay.Focus();
+				}
+				// A player holding a card gets the card button back, whoever last saw the form.
+				if  (__jailchoice_card.Enabled.ToString(cul).ToLower(cul)=="false") {
+					String cardCountAgain=var__player1_player[(int)((var__player1_playnum=="")? 0 : double.Parse(var__player1_playnum,cul)),18];
+					jailCardsAgain=cardCountAgain;
+					if  (((cardCountAgain==null)? 0 : double.Parse(((jailCardsAgain=="")? "0" : jailCardsAgain),cul))>0) {
+						__jailchoice_card.Enabled=bool.Parse("true".ToLower(cul));
+						__jailchoice_card.Visible=bool.Parse("true".ToLower(cul));
+					}
 				}
 				result="";
 			}

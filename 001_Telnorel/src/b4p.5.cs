@@ -165,9 +165,6 @@ namespace Telnorel
 
             try
             {
-                // Sets the board's stop flag while the shortfall is handled. The utility close
-                // handler clears it again.
-                var__board_stop = "1";
                 needed = ((string.IsNullOrEmpty(var__cards_a) ? 0d : double.Parse(var__cards_a, cul)) - (var__player1_player[(int)(string.IsNullOrEmpty(var__player1_playnum) ? 0d : double.Parse(var__player1_playnum, cul)), 14] == null ? 0d : double.Parse(var__player1_player[(int)(string.IsNullOrEmpty(var__player1_playnum) ? 0d : double.Parse(var__player1_playnum, cul)), 14] == "" ? "0" : var__player1_player[(int)(string.IsNullOrEmpty(var__player1_playnum) ? 0d : double.Parse(var__player1_playnum, cul)), 14], cul))).ToString(cul);
                 MessageBox.Show("You do not have enough money, so you must mortgage or sell something. You need" + needed + "more dollars to pay your debt.", "Not enough Money", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 // When pm is anything but "1", the player deals with the debt through the property
@@ -179,6 +176,9 @@ namespace Telnorel
                     // raise money. Any other value goes straight to bankruptcy.
                     if (LCompareEqual(playerisbankrupt, "1"))
                     {
+                        // The board's stop flag holds the card while the shortfall is handled;
+                        // the Properties form's Close clears it again.
+                        var__board_stop = "1";
                         __propertyform_form1.show();
                         var__propertyform_form = "1";
                         __propertyform_propertylist();
@@ -343,7 +343,7 @@ namespace Telnorel
                         __player1_bankrupt2();
                         return "";
                     }
-                    waiting = "1";
+                    var__board_stop = "1";
                     __propertyform_form1.show();
                     // Mode "3" opens the property list for raising rent money, as distinct from
                     // the "1" mode used for the repair shortfall.
@@ -352,10 +352,12 @@ namespace Telnorel
                     __propertyform_propertylist();
                     __propertyform_listbox1.SelectedIndex = 0;
                     __propertyform_listbox1.Focus();
-                    while (LCompareEqual(waiting, "1"))
+                    // The Properties form's Close clears the stop flag and pays the rent itself.
+                    while (LCompareEqual(var__board_stop, "1"))
                     {
                         Application.DoEvents();
                     }
+                    return "";
                 }
                 __utilities_payout();
                 return "";

@@ -78,9 +78,9 @@ var__main_properties[(int)(double.Parse(initial,cul)),(int)(2)]=((hmortgage=var_
 if(LCompareEqual(((emortgage=var__main_properties[(int)(double.Parse(initial,cul)),(int)(9)])==null ? (""):(emortgage)),"yes")){
 var__main_properties[(int)(double.Parse(initial,cul)),(int)(9)]="no";;
 }
-}
-// Column 11 is reset to "0" on every square, whoever owns it.
+// Column 11 (buildings) is reset on the bankrupt player's squares.
 var__main_properties[(int)(double.Parse(initial,cul)),(int)(11)]="0";;
+}
 initial=(i=i+1).ToString(cul);
 }
 return "";}
@@ -247,9 +247,9 @@ __pacmate_pmpropertycheck();;
 }
 i="0";;
 brown="0";;
-// Stops at the first mortgaged square the computer owns. The loop ends when brown reaches "39", so
-// squares 0 to 38 are searched.
-for(; !(double.Parse(i,cul)>0) && !LCompareEqual(brown,"39"); ){
+// Stops at the first mortgaged square the computer owns. The loop ends when brown reaches "40", so
+// squares 0 to 39 are searched.
+for(; !(double.Parse(i,cul)>0) && !LCompareEqual(brown,"40"); ){
 if(CompareEqual(((@checked=var__main_properties[(int)(double.Parse(brown,cul)),(int)(1)])==null ? (""):(@checked)),var__main_ai)){
 if(LCompareEqual(((mortgaged=var__main_properties[(int)(double.Parse(brown,cul)),(int)(9)])==null ? (""):(mortgaged)),"yes")){
 i=(double.Parse(i,cul)+1).ToString(cul);;

@@ -263,8 +263,8 @@ namespace Telnorel
                 }
                 __pacmate_spaces.Sort(this.Other.GetComparar(2));
                 // This reserve is the sum of the three highest rents on properties owned by other
-                // players. It needs at least three entries. With fewer, the index goes negative,
-                // the exception is caught below, and nothing is unmortgaged.
+                // players; with fewer than three such squares, the missing ones count as 0.
+                while (__pacmate_spaces.Count < 3) __pacmate_spaces.Insert(0, "0");
                 var__pacmate_pmprops = (double.Parse(__pacmate_spaces[(int)((int)__pacmate_spaces.Count - 1)].ToString(), cul) + double.Parse(__pacmate_spaces[(int)((int)__pacmate_spaces.Count - 2)].ToString(), cul) + double.Parse(__pacmate_spaces[(int)((int)__pacmate_spaces.Count - 3)].ToString(), cul)).ToString(cul);
                 var__pacmate_pmonly = "0";
                 var__pacmate_num = "1";
@@ -373,7 +373,7 @@ namespace Telnorel
                     // on the first roll.
                     for (double __pacmate_buybuildings_to = 25; !((var__pacmate_houses2 == "" ? 0 : double.Parse(var__pacmate_houses2, cul)) < (var__pacmate_money == "" ? 0 : double.Parse(var__pacmate_money, cul))) && !((var__pacmate_houses3 == "" ? 0 : double.Parse(var__pacmate_houses3, cul)) > __pacmate_buybuildings_to); var__pacmate_houses3 = ((var__pacmate_houses3 == "" ? 0 : double.Parse(var__pacmate_houses3, cul)) + 1).ToString(cul))
                     {
-                        var__pacmate_h2 = rnd.Next(2, (int)(var__pacmate_limit2 == "" ? 0 : double.Parse(var__pacmate_limit2, cul))).ToString(cul);
+                        var__pacmate_h2 = rnd.Next(1, (int)(var__pacmate_limit2 == "" ? 0 : double.Parse(var__pacmate_limit2, cul))).ToString(cul);
                     }
                     var__pacmate_houses = var__pacmate_h2;
                 }

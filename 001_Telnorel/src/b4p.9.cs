@@ -360,6 +360,8 @@ var__player1_player[(int)(_var__main_def =="" ? 0 : double.Parse(_var__main_def,
 var__player1_player[(int)(_var__main_def =="" ? 0 : double.Parse(_var__main_def,System.Globalization.NumberFormatInfo.InvariantInfo)),14]="1500";
 var__player1_numberofplayers=((var__player1_numberofplayers =="" ? 0 : double.Parse(var__player1_numberofplayers,System.Globalization.NumberFormatInfo.InvariantInfo)) + double.Parse("1",System.Globalization.NumberFormatInfo.InvariantInfo)).ToString(System.Globalization.NumberFormatInfo.InvariantInfo);
 }
+// Every player who plays, the computer included, counts as still in the game.
+var__player1_playing=var__player1_numberofplayers;
 string _tempvar2 = "";
 // The board label shows the name from the row returned by getplaynum. The money label reads
 // var__player1_playnum directly, so the two are expected to point to the same row.

@@ -213,6 +213,7 @@ using Telnorel.EnhancedControls;
         private Telnorel.EnhancedControls.CEnhancedButton __propertyform_mortgage;
         private Telnorel.EnhancedControls.CEnhancedButton __propertyform_unmortgage;
         private Telnorel.EnhancedControls.CEnhancedButton __propertyform_deed;
+        private Telnorel.EnhancedControls.CEnhancedButton __propertyform_statistics;
         private Telnorel.EnhancedControls.CEnhancedButton __propertyform_buyandsell;
         private Telnorel.EnhancedControls.CEnhancedListBox __propertyform_listbox1;
         private Telnorel.EnhancedControls.CEnhancedForm __buyform_form1;
