@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+/// <summary>Dice that fall as the test says (then as low as allowed).</summary>
+public class FixedDice : Random {
+    readonly Queue<int> values = new Queue<int>();
+
+    public FixedDice(params int[] dice) {
+        foreach (int d in dice) values.Enqueue(d);
+    }
+
+    public override int Next(int minValue, int maxValue) {
+        return values.Count > 0 ? values.Dequeue() : minValue;
+    }
+}
+
+/// <summary>A demo game whose players were named on the program's own set-up form.</summary>
+public class Table : IDisposable {
+    public readonly Game Game = new Game();
+
+    public Table() : this(false, "Ann", "Bob") {
+    }
+
+    protected Table(bool computerPlays, params string[] names) {
+        foreach (string name in names) Type(name);
+        Game.Answer(computerPlays ? DialogResult.Yes : DialogResult.No);
+        Game.Sub("__main_button1_click");
+        SetUpMoney = Players[0, 14] + " " + Players[1, 14];
+    }
+
+    /// <summary>The two players' money as the set-up left it.</summary>
+    public readonly string SetUpMoney;
+
+    public void Type(string name) {
+        Game.Call(p => Game.Get<TextBox>("__main_textbox1").Text = name);
+        Game.Sub("__main_button1_click");
+    }
+
+    public string[,] Players { get { return Game.Get<string[,]>("var__player1_player"); } }
+
+    public string[,] Squares { get { return Game.Get<string[,]>("var__main_properties"); } }
+
+    /// <summary>Puts the game at the start of player n's turn on the given square.</summary>
+    public void Turn(int n, string square, string money = "1500") {
+        Game.Call(p => {
+            Game.Set("var__player1_playnum", n.ToString());
+            Players[n, 16] = square;
+            Players[n, 14] = money;
+            Players[n, 17] = "0";
+            Players[n, 10] = "0";
+            Game.Set("var__board_rd", "false");
+            Game.Set("var__board_stop", "0");
+            Game.Get<Form>("__board_form1").Enabled = true;
+            return 0;
+        });
+    }
+
+    public void Own(int square, string owner) {
+        Game.Call(p => Squares[square, 1] = owner);
+    }
+
+    public void Roll(params int[] dice) {
+        Game.Set("rnd", new FixedDice(dice));
+        Game.Sub("__board_roll_click");
+    }
+
+    public void Dispose() {
+        Game.Dispose();
+    }
+}

@@ -1,0 +1,167 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+public class TurnTests : IClassFixture<Table> {
+    readonly Table table;
+
+    public TurnTests(Table table) {
+        this.table = table;
+    }
+
+    [Fact]
+    public void SetUpGivesEachNamedPlayerTokenAndMoneyAndOpensTheBoard() {
+        Assert.Contains("Do you want PAC mate to play?", table.Game.Seen);
+        Assert.Equal("Ann", table.Players[0, 0]);
+        Assert.Equal("cat", table.Players[0, 1]);
+        Assert.Equal("Bob", table.Players[1, 0]);
+        Assert.Equal("1500 1500", table.SetUpMoney);
+        Assert.Null(table.Players[2, 0]);
+        Assert.Equal("2", table.Game.Get<string>("var__player1_playing"));
+        Assert.True(table.Game.Get<Form>("__board_form1").Visible);
+    }
+
+    [Fact]
+    public void RollMovesPassesGoAndHandsTheTurnOn() {
+        table.Turn(0, "36");
+        table.Roll(2, 3);
+        Assert.Equal("1", table.Players[0, 16]);
+        Assert.Equal("1700", table.Players[0, 14]);
+        Assert.Equal("1", table.Game.Get<string>("var__player1_playnum"));
+        Assert.Equal("Bob", table.Game.Get<TextBox>("__board_player").Text);
+    }
+
+    [Fact]
+    public void ThirdDoubleSendsThePlayerToJail() {
+        table.Turn(0, "1");
+        table.Game.Call(p => table.Players[0, 10] = "2");
+        table.Roll(3, 3);
+        Assert.Equal("10", table.Players[0, 16]);
+        Assert.Equal("1", table.Players[0, 17]);
+        Assert.Contains("You rolled doubles three times", table.Game.Seen);
+        Assert.Equal("1", table.Game.Get<string>("var__player1_playnum"));
+    }
+
+    [Fact]
+    public void DoublesLandingInJailEndTheTurnAtOnce() {
+        table.Turn(0, "26");
+        table.Roll(2, 2);
+        Assert.Equal("1", table.Players[0, 17]);
+        Assert.Equal("1", table.Game.Get<string>("var__player1_playnum"));
+        Assert.Equal("Bob", table.Game.Get<TextBox>("__board_player").Text);
+    }
+
+    [Fact]
+    public void StreetRentWithHousesGoesToTheOwner() {
+        table.Own(1, "Bob");
+        table.Game.Call(p => { table.Squares[1, 11] = "2"; table.Squares[1, 2] = table.Squares[1, 4]; return 0; });
+        table.Turn(1, "1");
+        table.Game.Call(p => table.Players[1, 14] = "1000");
+        table.Turn(0, "38", "1000");
+        table.Roll(1, 2);
+        Assert.Equal("1170", table.Players[0, 14]);
+        Assert.Equal("1030", table.Players[1, 14]);
+        table.Own(1, "");
+    }
+
+    [Fact]
+    public void RailroadRentFollowsTheOwnersCount() {
+        table.Own(5, "Bob");
+        table.Own(15, "Bob");
+        table.Turn(1, "1");
+        table.Game.Call(p => table.Players[1, 14] = "1000");
+        table.Turn(0, "2", "1000");
+        table.Roll(1, 2);
+        Assert.Equal("950", table.Players[0, 14]);
+        Assert.Equal("1050", table.Players[1, 14]);
+        table.Own(5, "");
+        table.Own(15, "");
+    }
+
+    [Fact]
+    public void BuyingTakesThePriceAndListsTheSquare() {
+        table.Own(3, "");
+        table.Turn(0, "0");
+        table.Game.Answer(DialogResult.Yes);
+        table.Roll(1, 2);
+        Assert.Equal("Ann", table.Squares[3, 1]);
+        Assert.Equal("1440", table.Players[0, 14]);
+        table.Own(3, "");
+    }
+
+    [Fact]
+    public void ChanceAndCommunityChestCardsMoveMoneyAndFeesGoToThePot() {
+        table.Turn(0, "7");
+        table.Game.Set("var__board_center", "0");
+        table.Game.Call(p => { table.Game.Get<System.Collections.Stack>("__cards_chancestack").Push("13"); table.Game.Get<System.Collections.Stack>("__cards_cheststack").Push("10"); return 0; });
+        table.Game.Sub("__cards_pickchancecard");
+        Assert.Equal("1650", table.Players[0, 14]);
+        table.Game.Sub("__cards_pickcommunitycard");
+        Assert.Equal("1550", table.Players[0, 14]);
+        Assert.Equal("100", table.Game.Get<string>("var__board_center"));
+        Assert.Contains("Your building loan matures. Collect $150.", table.Game.Seen);
+    }
+
+    [Fact]
+    public void TaxesAndFreeParking() {
+        table.Turn(0, "4");
+        table.Game.Set("var__board_center", "0");
+        table.Game.Sub("__incometax_tenpercent_click");
+        Assert.Equal("1350", table.Players[0, 14]);
+        table.Turn(0, "4");
+        table.Game.Sub("__incometax_twohundred_click");
+        Assert.Equal("1300", table.Players[0, 14]);
+        table.Turn(0, "38");
+        table.Game.Sub("__board_payluxurytax");
+        Assert.Equal("1425", table.Players[0, 14]);
+        Assert.Equal("75", table.Game.Get<string>("var__board_center"));
+        table.Turn(1, "20");
+        table.Game.Sub("__board_getfreeparking");
+        Assert.Equal("1575", table.Players[1, 14]);
+    }
+
+    [Fact]
+    public void JailIsLeftByPayingByCardOrByDoublesAndACardHolderGetsTheCardButton() {
+        table.Turn(0, "10");
+        table.Game.Call(p => { table.Players[0, 17] = "1"; table.Players[0, 18] = "0"; return 0; });
+        table.Game.Sub("__jailchoice_form1event_gotfocus");
+        table.Game.Sub("__jailchoice_pay_click");
+        Assert.Equal("1450", table.Players[0, 14]);
+        Assert.Equal("0", table.Players[0, 17]);
+        table.Turn(1, "10");
+        table.Game.Call(p => { table.Players[1, 17] = "1"; table.Players[1, 18] = "1"; return 0; });
+        table.Game.Sub("__jailchoice_form1event_gotfocus");
+        Assert.True(table.Game.Get<Button>("__jailchoice_card").Enabled);
+        table.Game.Sub("__jailchoice_card_click");
+        Assert.Equal("0", table.Players[1, 18]);
+        Assert.Equal("0", table.Players[1, 17]);
+        table.Turn(0, "10");
+        table.Game.Call(p => table.Players[0, 17] = "1");
+        table.Game.Set("rnd", new FixedDice(4, 4));
+        table.Game.Sub("__jailchoice_roll_click");
+        Assert.Equal("0", table.Players[0, 17]);
+    }
+
+    [Fact]
+    public void PropertiesFormMortgagesAndHasStatisticsButNoHousesOnRailroads() {
+        table.Own(39, "Ann");
+        table.Own(5, "Ann");
+        table.Turn(0, "0");
+        table.Game.Sub("__board_properties_click");
+        Assert.True(table.Game.Get<Button>("__propertyform_statistics").Visible);
+        Assert.Contains("Boardwalk", table.Game.Get<ListBox>("__propertyform_listbox1").Items.Cast<object>());
+        table.Game.Call(p => table.Game.Get<ListBox>("__propertyform_listbox1").SelectedIndex = 1);
+        Assert.True(table.Game.Get<Button>("__propertyform_mortgage").Visible);
+        table.Game.Answer(DialogResult.Yes);
+        table.Game.Sub("__propertyform_mortgage_click");
+        Assert.Equal("yes", table.Squares[39, 9]);
+        Assert.Equal("1700", table.Players[0, 14]);
+        table.Game.Call(p => { table.Game.Get<ComboBox>("__buyform_combobox1").Items.Clear(); return 0; });
+        table.Game.Sub("__propertyform_addhouses", "5");
+        Assert.Empty(table.Game.Get<ComboBox>("__buyform_combobox1").Items);
+        table.Game.Sub("__propertyform_close_click");
+        table.Game.Call(p => { table.Squares[39, 9] = "no"; return 0; });
+        table.Own(39, "");
+        table.Own(5, "");
+    }
+}
