@@ -22,7 +22,7 @@ public class Table : IDisposable {
     public Table() : this(false, "Ann", "Bob") {
     }
 
-    protected Table(bool computerPlays, params string[] names) {
+    public Table(bool computerPlays, params string[] names) {
         foreach (string name in names) Type(name);
         Game.Answer(computerPlays ? DialogResult.Yes : DialogResult.No);
         Game.Sub("__main_button1_click");

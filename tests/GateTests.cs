@@ -1,0 +1,41 @@
+using System.IO;
+using Xunit;
+
+public class GateTests {
+    [Fact]
+    public void TheTwentySixthDemoRollClosesTheProgram() {
+        using (Table table = new Table()) {
+            table.Game.Set("var__board_rolls", "25");
+            table.Roll(1, 2);
+            Assert.StartsWith("Your demonstration of the Sample Games version", table.Game.LastSeen);
+            Assert.True(table.Game.Ended);
+        }
+    }
+
+    [Fact]
+    public void AStoredAuthorizationThatDoesNotFitIsReportedAndDeleted() {
+        string file = Path.Combine(Path.GetDirectoryName(typeof(GateTests).Assembly.Location), "authorization.bgw");
+        File.WriteAllText(file, "zzq1\n");
+        try {
+            using (Game game = new Game(g => g.Seen.Exists(t => t.Contains("corrupted")))) {
+                for (int i = 0; i < 100 && File.Exists(file); i++) System.Threading.Thread.Sleep(100);
+                Assert.False(File.Exists(file));
+                Assert.Equal("0", game.Get<string>("var__authorization_authentication"));
+            }
+        } finally {
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void WhenTheLastPersonIsBankruptTheComputerWins() {
+        using (Table table = new Table(true, "Ann")) {
+            Assert.Equal("PC", table.Players[1, 0]);
+            Assert.Equal("2", table.Game.Get<string>("var__player1_playing"));
+            table.Turn(0, "3", "0");
+            table.Game.Sub("__player1_bankrupt2");
+            Assert.Contains("Congratulations PC you have won the game.", table.Game.Seen);
+            Assert.True(table.Game.Ended);
+        }
+    }
+}
