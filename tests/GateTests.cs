@@ -4,7 +4,7 @@ using Xunit;
 public class GateTests {
     [Fact]
     public void TheTwentySixthDemoRollClosesTheProgram() {
-        using (Table table = new Table()) {
+        using (Table table = new TwoPlayers()) {
             table.Game.Set("var__board_rolls", "25");
             table.Roll(1, 2);
             Assert.StartsWith("Your demonstration of the Sample Games version", table.Game.LastSeen);

@@ -19,9 +19,6 @@ public class FixedDice : Random {
 public class Table : IDisposable {
     public readonly Game Game = new Game();
 
-    public Table() : this(false, "Ann", "Bob") {
-    }
-
     public Table(bool computerPlays, params string[] names) {
         foreach (string name in names) Type(name);
         Game.Answer(computerPlays ? DialogResult.Yes : DialogResult.No);
@@ -67,5 +64,11 @@ public class Table : IDisposable {
 
     public void Dispose() {
         Game.Dispose();
+    }
+}
+
+/// <summary>Ann and Bob, the computer not playing.</summary>
+public class TwoPlayers : Table {
+    public TwoPlayers() : base(false, "Ann", "Bob") {
     }
 }

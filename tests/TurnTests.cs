@@ -2,10 +2,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-public class TurnTests : IClassFixture<Table> {
+public class TurnTests : IClassFixture<TwoPlayers> {
     readonly Table table;
 
-    public TurnTests(Table table) {
+    public TurnTests(TwoPlayers table) {
         this.table = table;
     }
 
