@@ -55,8 +55,7 @@ public class TurnTests : IClassFixture<TwoPlayers> {
     public void StreetRentWithHousesGoesToTheOwner() {
         table.Own(1, "Bob");
         table.Game.Call(p => { table.Squares[1, 11] = "2"; table.Squares[1, 2] = table.Squares[1, 4]; return 0; });
-        table.Turn(1, "1");
-        table.Game.Call(p => table.Players[1, 14] = "1000");
+        table.Turn(1, "1", "1000");
         table.Turn(0, "38", "1000");
         table.Roll(1, 2);
         Assert.Equal("1170", table.Players[0, 14]);
@@ -68,8 +67,7 @@ public class TurnTests : IClassFixture<TwoPlayers> {
     public void RailroadRentFollowsTheOwnersCount() {
         table.Own(5, "Bob");
         table.Own(15, "Bob");
-        table.Turn(1, "1");
-        table.Game.Call(p => table.Players[1, 14] = "1000");
+        table.Turn(1, "1", "1000");
         table.Turn(0, "2", "1000");
         table.Roll(1, 2);
         Assert.Equal("950", table.Players[0, 14]);

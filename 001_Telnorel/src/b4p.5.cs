@@ -294,7 +294,6 @@ namespace Telnorel
             string playervar2 = "";
             string playervar3 = "";
             string playervar4 = "";
-            string waiting = "";
 
             try
             {

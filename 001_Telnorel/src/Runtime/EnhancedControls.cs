@@ -15,7 +15,6 @@ namespace Telnorel.EnhancedControls {
     internal class EventSubs {
         private readonly b4p program;
         private readonly Hashtable subs = new Hashtable();
-        public bool added;
 
         public EventSubs(b4p program) {
             this.program = program;
@@ -25,11 +24,17 @@ namespace Telnorel.EnhancedControls {
             subs[eventName.ToLower(b4p.cul)] = subName.ToLower(b4p.cul);
         }
 
-        /// <summary>Calls the sub with the given arguments; false when no sub handles the event.</summary>
+        /// <summary>Calls the event's sub with the given arguments; false when no sub handles it.</summary>
         public bool Raise(string name, string eventName, params object[] args) {
-            Delegate sub = program.htSubs[(string)subs[eventName] ?? name + "_" + eventName] as Delegate;
-            if ((!added && subs[eventName] == null) || sub == null || program.quitFlag) return false;
-            program.sender = name;
+            return Call(program, name, (string)subs[eventName] ?? name + "_" + eventName, args);
+        }
+
+        /// <summary>Calls the registered sub as the sender named; false when there is none or the
+        /// program is closing.</summary>
+        public static bool Call(b4p program, string sender, string subName, params object[] args) {
+            Delegate sub = program.htSubs[subName.ToLower(b4p.cul)] as Delegate;
+            if (sub == null || program.quitFlag) return false;
+            program.sender = sender;
             sub.DynamicInvoke(args);
             return true;
         }
@@ -51,10 +56,7 @@ namespace Telnorel.EnhancedControls {
         /// <summary>The shared GotFocus handler: calls the sub "registered name_gotfocus".</summary>
         public void MetapelEruim(object sender, EventArgs e) {
             string name = (string)htShemotAzamim[sender];
-            Delegate sub = name == null ? null : program.htSubs[name.ToLower(b4p.cul) + "_gotfocus"] as Delegate;
-            if (sub == null || program.quitFlag) return;
-            program.sender = name;
-            sub.DynamicInvoke();
+            if (name != null) EventSubs.Call(program, name, name + "_gotfocus");
         }
 
         /// <summary>Helper objects (buffers, registry, requests) raise no events that a sub handles.</summary>
@@ -64,11 +66,8 @@ namespace Telnorel.EnhancedControls {
         /// <summary>Makes the object's event (found by name) call the given sub.</summary>
         public void AddRunTimeEvent(object obj, string name, string eventName, string subName) {
             EventInfo ev = obj.GetType().GetEvent(eventName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-            htShemotAzamim[obj] = name;
             ev.AddEventHandler(obj, new EventHandler(delegate(object s, EventArgs e) {
-                Delegate sub = program.htSubs[subName.ToLower(b4p.cul)] as Delegate;
-                program.sender = name;
-                if (sub != null) sub.DynamicInvoke();
+                EventSubs.Call(program, name, subName);
             }));
         }
     }
@@ -83,12 +82,11 @@ namespace Telnorel.EnhancedControls {
         public CEnhancedForm(b4p program) {
             this.program = program;
             events = new EventSubs(program);
-            BackgroundImage = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
+            BackgroundImage = new Bitmap(Width, Height);
             graphics = Graphics.FromImage(BackgroundImage);
         }
 
         public void AddEvents() {
-            events.added = true;
             Activated += delegate { events.Raise(name, "gotfocus"); };
         }
 
@@ -107,7 +105,11 @@ namespace Telnorel.EnhancedControls {
             OnActivated(EventArgs.Empty);
         }
 
-        /// <summary>Runs the form's _close sub and hides it; closing the main window ends the program.</summary>
+        /// <summary>
+        /// Runs the form's _close sub and hides it; closing the main window ends the program.
+        /// Form.Close is kept for the main window: on a form never shown it disposes the form, and
+        /// on a disabled one it does nothing.
+        /// </summary>
         public void close() {
             if (this == program.mainForm) {
                 Close();
@@ -159,7 +161,6 @@ namespace Telnorel.EnhancedControls {
         }
 
         public void AddEvents() {
-            events.added = true;
             Tick += delegate { events.Raise(name, "tick"); };
         }
 
@@ -184,7 +185,6 @@ namespace Telnorel.EnhancedControls {
         }
 
         public void AddEvents() {
-            events.added = true;
             GotFocus += delegate { events.Raise(name, "gotfocus"); };
         }
 
@@ -208,7 +208,6 @@ namespace Telnorel.EnhancedControls {
         }
 
         public void AddEvents() {
-            events.added = true;
             Click += delegate { events.Raise(name, "click"); };
         }
 
@@ -235,7 +234,6 @@ namespace Telnorel.EnhancedControls {
         }
 
         public void AddEvents() {
-            events.added = true;
             Click += delegate { events.Raise(name, "click"); };
         }
 
@@ -254,7 +252,6 @@ namespace Telnorel.EnhancedControls {
         }
 
         public void AddEvents() {
-            events.added = true;
             SelectedIndexChanged += delegate { events.Raise(name, "selectionchanged", SelectedIndex.ToString(b4p.cul), Text); };
         }
 
@@ -272,7 +269,6 @@ namespace Telnorel.EnhancedControls {
         }
 
         public void AddEvents() {
-            events.added = true;
             SelectedIndexChanged += delegate {
                 events.Raise(name, "selectionchanged", SelectedIndex.ToString(b4p.cul), SelectedIndex < 0 ? "" : Items[SelectedIndex].ToString());
             };
@@ -291,8 +287,8 @@ namespace Telnorel.EnhancedControls {
             events = new EventSubs(program);
         }
 
+        /// <summary>No sub handles a number box's events.</summary>
         public void AddEvents() {
-            events.added = true;
         }
 
         public void AddRunTimeEvent(string eventName, string subName) {
