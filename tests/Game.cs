@@ -13,7 +13,7 @@ using Xunit;
 /// Starts the program through its own constructor on a UI thread, answers its message boxes
 /// (queued answers first, then OK or No) and runs the program's private subs on that thread.
 /// </summary>
-public sealed class Game : IDisposable {
+public class Game : IDisposable {
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
     static readonly Type BoxType = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
     readonly Queue<DialogResult> answers = new Queue<DialogResult>();
@@ -101,5 +101,11 @@ public sealed class Game : IDisposable {
             try { Call(p => { p.mainForm.Close(); return 0; }); } catch (Exception) { }
         }
         ui.Join(20000);
+    }
+}
+
+/// <summary>A demo game at its player set-up form, for a class of tests to share.</summary>
+public class StartedGame : Game {
+    public StartedGame() : base(new DialogResult[0]) {
     }
 }

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 public class GateTests {
@@ -24,6 +26,24 @@ public class GateTests {
             }
         } finally {
             File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void TheAuthorizeFormTakesTheSerialFromTheAboutTextAndRefusesAMadeUpCode() {
+        Thread clipboard = new Thread(() => Clipboard.SetText("Device\r\nModel\r\nSystem\r\nVersion\r\nSerial number is 4711\r\n"));
+        clipboard.SetApartmentState(ApartmentState.STA);
+        clipboard.Start();
+        clipboard.Join();
+        using (Game game = new Game(g => g.Get<string>("var__authorization_counter") == "1", DialogResult.Yes)) {
+            Assert.Equal("4711", game.Get<string>("var__authorization_serialnum"));
+            Assert.True(game.Get<Form>("__authorization_form1").Visible);
+            game.Call(p => game.Get<TextBox>("__authorization_numtext").Text = "zz99");
+            game.Sub("__authorization_ok_click");
+            Assert.StartsWith("You seem to be having problems.", game.LastSeen);
+            Assert.Equal("0", game.Get<string>("var__authorization_authentication"));
+            Assert.Equal("Please enter a  valid authorization code", game.Get<TextBox>("__authorization_numtext").Text);
+            Assert.False(File.Exists(Path.Combine(game.Program.b4pdir, "authorization.bgw")));
         }
     }
 

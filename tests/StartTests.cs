@@ -23,6 +23,9 @@ public class StartTests {
             Assert.Equal(17, game.Get<System.Collections.Stack>("__cards_cheststack").Count);
             Assert.Contains(game.Seen, t => t.StartsWith("Welcome to"));
             Assert.Equal(7, game.Get<ComboBox>("__main_combobox1").Items.Count);
+            game.Call(p => { game.Get<MenuItem>("__io_close").PerformClick(); return 0; });
+            Assert.True(game.Ended);
+            Assert.False(File.Exists(Path.Combine(game.Program.b4pdir, "displayed.txt")));
         }
     }
 }
