@@ -72,3 +72,9 @@ public class TwoPlayers : Table {
     public TwoPlayers() : base(false, "Ann", "Bob") {
     }
 }
+
+/// <summary>Ann against the computer ("PC", row 1).</summary>
+public class AgainstComputer : Table {
+    public AgainstComputer() : base(true, "Ann") {
+    }
+}

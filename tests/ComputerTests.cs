@@ -1,0 +1,59 @@
+using System;
+using System.Threading;
+using Xunit;
+
+public class ComputerTests : IClassFixture<AgainstComputer> {
+    readonly Table table;
+
+    public ComputerTests(AgainstComputer table) {
+        this.table = table;
+    }
+
+    void NoErrorBox() {
+        Assert.DoesNotContain(table.Game.Seen, t => t.StartsWith("An error occurred"));
+    }
+
+    [Fact]
+    public void TheComputerRollsMovesBuysAndHandsTheTurnBackWithNoKeyPressed() {
+        table.Own(3, "");
+        table.Turn(1, "0");
+        table.Game.Set("var__board_pm", "1");
+        table.Game.Set("var__pacmate_turns", "0");
+        table.Game.Set("rnd", new FixedDice(1, 2));
+        table.Game.Sub("__pacmate_pmplay");
+        for (int i = 0; i < 100 && table.Game.Get<string>("var__player1_playnum") != "0"; i++) Thread.Sleep(100);
+        Assert.Equal("3", table.Players[1, 16]);
+        Assert.Equal("PC", table.Squares[3, 1]);
+        Assert.Equal("1440", table.Players[1, 14]);
+        Assert.Equal("0", table.Game.Get<string>("var__board_pm"));
+        Assert.Contains("PC has landed on Baltic Avenue and has decided to buy it", table.Game.Seen);
+        NoErrorBox();
+        table.Own(3, "");
+    }
+
+    [Fact]
+    public void AnOverBudgetBuildingRetryOnFourHousesBuysNothingWithoutAnError() {
+        table.Turn(1, "39", "100");
+        table.Own(39, "PC");
+        table.Game.Call(p => table.Squares[39, 11] = "4");
+        table.Game.Set("rnd", new Random());
+        table.Game.Sub("__pacmate_buybuildings", "39");
+        Assert.Equal("4", table.Squares[39, 11]);
+        Assert.Equal("100", table.Players[1, 14]);
+        NoErrorBox();
+        table.Game.Call(p => table.Squares[39, 11] = "0");
+        table.Own(39, "");
+    }
+
+    [Fact]
+    public void UnmortgagingWithFewerThanThreeOpponentSquaresStillWorks() {
+        table.Turn(1, "30");
+        table.Own(39, "PC");
+        table.Game.Call(p => table.Squares[39, 9] = "yes");
+        table.Game.Sub("__pacmate_unmortgage");
+        Assert.Equal("no", table.Squares[39, 9]);
+        Assert.Equal("1300", table.Players[1, 14]);
+        NoErrorBox();
+        table.Own(39, "");
+    }
+}
