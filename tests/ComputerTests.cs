@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using Xunit;
 
 public class ComputerTests : IClassFixture<AgainstComputer> {
@@ -16,19 +15,23 @@ public class ComputerTests : IClassFixture<AgainstComputer> {
     [Fact]
     public void TheComputerRollsMovesBuysAndHandsTheTurnBackWithNoKeyPressed() {
         table.Own(3, "");
+        table.Own(39, "PC");
+        table.Game.Call(p => table.Squares[39, 9] = "yes");
         table.Turn(1, "0");
         table.Game.Set("var__board_pm", "1");
         table.Game.Set("var__pacmate_turns", "0");
         table.Game.Set("rnd", new FixedDice(1, 2));
         table.Game.Sub("__pacmate_pmplay");
-        for (int i = 0; i < 100 && table.Game.Get<string>("var__player1_playnum") != "0"; i++) Thread.Sleep(100);
+        table.Game.WaitFor(() => table.Game.Get<string>("var__player1_playnum") == "0", "the turn comes back to Ann");
         Assert.Equal("3", table.Players[1, 16]);
         Assert.Equal("PC", table.Squares[3, 1]);
-        Assert.Equal("1440", table.Players[1, 14]);
+        Assert.Equal("no", table.Squares[39, 9]);
+        Assert.Equal("1240", table.Players[1, 14]);
         Assert.Equal("0", table.Game.Get<string>("var__board_pm"));
         Assert.Contains("PC has landed on Baltic Avenue and has decided to buy it", table.Game.Seen);
         NoErrorBox();
         table.Own(3, "");
+        table.Own(39, "");
     }
 
     [Fact]
@@ -54,6 +57,26 @@ public class ComputerTests : IClassFixture<AgainstComputer> {
         Assert.Equal("no", table.Squares[39, 9]);
         Assert.Equal("1300", table.Players[1, 14]);
         NoErrorBox();
+        table.Own(39, "");
+    }
+
+    [Fact]
+    public void ACardTheComputerCannotPayIsPaidByMortgagingAndDoesNotHoldTheBoard() {
+        table.Turn(1, "17", "50");
+        table.Own(3, "PC");
+        table.Own(39, "PC");
+        table.Game.Call(p => table.Players[1, 19] = "1");
+        table.Game.Set("var__board_pm", "1");
+        table.Game.Set("var__board_center", "0");
+        table.Game.Call(p => { table.Game.Get<System.Collections.Stack>("__cards_cheststack").Push("10"); return 0; });
+        table.Game.Post("__cards_pickcommunitycard");
+        table.Game.WaitFor(() => table.Game.Get<string>("var__board_center") == "100", "the card is paid");
+        Assert.Equal("180", table.Players[1, 14]);
+        Assert.Equal("yes", table.Squares[39, 9]);
+        Assert.Equal("0", table.Game.Get<string>("var__board_stop"));
+        NoErrorBox();
+        table.Game.Call(p => { table.Squares[3, 9] = "no"; table.Squares[39, 9] = "no"; return 0; });
+        table.Own(3, "");
         table.Own(39, "");
     }
 }

@@ -82,6 +82,16 @@ public class Game : IDisposable {
         return Call(p => (string)typeof(b4p).GetMethod(name, Any).Invoke(p, args));
     }
 
+    /// <summary>Starts the sub on the UI thread without waiting, for a sub that waits for a form.</summary>
+    public void Post(string name, params string[] args) {
+        Program.mainForm.BeginInvoke((MethodInvoker)delegate { typeof(b4p).GetMethod(name, Any).Invoke(Program, args); });
+    }
+
+    public void WaitFor(Func<bool> condition, string what) {
+        for (int i = 0; i < 200 && !condition(); i++) Thread.Sleep(100);
+        Assert.True(condition(), what);
+    }
+
     public T Get<T>(string field) {
         return Call(p => (T)typeof(b4p).GetField(field, Any).GetValue(p));
     }

@@ -20,8 +20,7 @@ public class GateTests {
         File.WriteAllText(file, "zzq1\n");
         try {
             using (Game game = new Game(g => g.Seen.Exists(t => t.Contains("corrupted")))) {
-                for (int i = 0; i < 100 && File.Exists(file); i++) System.Threading.Thread.Sleep(100);
-                Assert.False(File.Exists(file));
+                game.WaitFor(() => !File.Exists(file), "the file is deleted");
                 Assert.Equal("0", game.Get<string>("var__authorization_authentication"));
             }
         } finally {
@@ -56,6 +55,52 @@ public class GateTests {
             table.Game.Sub("__player1_bankrupt2");
             Assert.Contains("Congratulations PC you have won the game.", table.Game.Seen);
             Assert.True(table.Game.Ended);
+        }
+    }
+
+    [Fact]
+    public void ShortOfRentPlayersMortgageOrGoBankruptUntilOneIsLeft() {
+        using (Table table = new Table(true, "Ann", "Bob", "Cy")) {
+            Assert.Equal("PC", table.Players[3, 0]);
+            Assert.Equal("4", table.Game.Get<string>("var__player1_playing"));
+            table.Own(3, "Ann");
+            table.Own(39, "Bob");
+            table.Game.Call(p => { table.Squares[39, 11] = "2"; table.Squares[39, 2] = "600"; return 0; });
+
+            // Ann mortgages what she has, is still short when she closes the Properties form, and is out.
+            table.Turn(0, "36", "10");
+            table.Game.Set("rnd", new FixedDice(1, 2));
+            table.Game.Post("__board_roll_click");
+            table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
+            table.Select("Baltic Avenue");
+            table.Game.Answer(DialogResult.Yes);
+            table.Game.Sub("__propertyform_mortgage_click");
+            table.Game.Sub("__propertyform_close_click");
+            table.Game.WaitFor(() => table.Game.Get<string>("var__player1_playnum") != "0", "the turn passes");
+            Assert.False(table.Game.Get<Form>("__propertyform_form1").Visible);
+            Assert.Equal("1", table.Players[0, 20]);
+            Assert.Equal("", table.Squares[3, 1]);
+            Assert.Equal("no", table.Squares[3, 9]);
+            Assert.Equal("2", table.Squares[39, 11]);
+            Assert.Equal("3", table.Game.Get<string>("var__player1_playing"));
+
+            // The computer, owning nothing, goes bankrupt and play goes on.
+            table.Turn(3, "36", "10");
+            table.Game.Set("var__board_pm", "1");
+            table.Game.Set("rnd", new FixedDice(1, 2));
+            table.Game.Post("__board_roll_click");
+            table.Game.WaitFor(() => table.Players[3, 20] == "1" && table.Game.Get<string>("var__player1_playnum") != "3", "the computer is out and the turn passes");
+            Assert.Equal("0", table.Game.Get<string>("var__board_stop"));
+            Assert.False(table.Game.Get<Form>("__propertyform_form1").Visible);
+            Assert.Equal("2", table.Game.Get<string>("var__player1_playing"));
+
+            // Cy, owning nothing, goes bankrupt and Bob has won.
+            table.Turn(2, "36", "10");
+            table.Game.Set("var__board_pm", "0");
+            table.Game.Set("rnd", new FixedDice(1, 2));
+            table.Game.Post("__board_roll_click");
+            Assert.True(table.Game.Ended);
+            Assert.Contains("Congratulations Bob you have won the game.", table.Game.Seen);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Telnorel;
 using Xunit;
@@ -74,8 +73,7 @@ public class IoTests : IClassFixture<StartedGame> {
         try {
             game.Sub("__io_printandtime", "One moment", "0.2", "later");
             Assert.Equal("One moment", game.Call(p => Shown(p).Text));
-            for (int i = 0; i < 50 && !called; i++) Thread.Sleep(100);
-            Assert.True(called);
+            game.WaitFor(() => called, "the sub is called back");
         } finally {
             b4p.cPPC = "false";
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Xunit;
 
 /// <summary>Dice that fall as the test says (then as low as allowed).</summary>
 public class FixedDice : Random {
@@ -60,6 +61,13 @@ public class Table : IDisposable {
     public void Roll(params int[] dice) {
         Game.Set("rnd", new FixedDice(dice));
         Game.Sub("__board_roll_click");
+    }
+
+    /// <summary>Selects the named square in the Properties form's list.</summary>
+    public void Select(string square) {
+        int index = Game.Call(p => Game.Get<ListBox>("__propertyform_listbox1").Items.IndexOf(square));
+        Assert.True(index >= 0, square + " is in the Properties list");
+        Game.Call(p => Game.Get<ListBox>("__propertyform_listbox1").SelectedIndex = index);
     }
 
     public void Dispose() {

@@ -52,6 +52,25 @@ public class TurnTests : IClassFixture<TwoPlayers> {
     }
 
     [Fact]
+    public void MortgagingToBuyBuysTheSquareAndHandsTheTurnOn() {
+        table.Own(37, "Ann");
+        table.Turn(0, "36", "250");
+        table.Game.Answer(DialogResult.Yes, DialogResult.Yes);
+        table.Roll(1, 2);
+        table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
+        table.Select("Park Place");
+        table.Game.Answer(DialogResult.Yes);
+        table.Game.Sub("__propertyform_mortgage_click");
+        table.Game.Sub("__propertyform_close_click");
+        table.Game.WaitFor(() => table.Squares[39, 1] == "Ann", "Boardwalk is bought");
+        Assert.Equal("25", table.Players[0, 14]);
+        table.Game.WaitFor(() => table.Game.Get<string>("var__player1_playnum") == "1", "the turn passes");
+        table.Game.Call(p => table.Squares[37, 9] = "no");
+        table.Own(37, "");
+        table.Own(39, "");
+    }
+
+    [Fact]
     public void StreetRentWithHousesGoesToTheOwner() {
         table.Own(1, "Bob");
         table.Game.Call(p => { table.Squares[1, 11] = "2"; table.Squares[1, 2] = table.Squares[1, 4]; return 0; });
@@ -161,5 +180,181 @@ public class TurnTests : IClassFixture<TwoPlayers> {
         table.Game.Call(p => { table.Squares[39, 9] = "no"; return 0; });
         table.Own(39, "");
         table.Own(5, "");
+    }
+
+    [Fact]
+    public void UtilityRentIsFourOrTenTimesTheDiceAndThenTheTurnPasses() {
+        table.Own(12, "Bob");
+        table.Turn(1, "1", "1000");
+        table.Turn(0, "9", "1000");
+        table.Roll(1, 2);
+        Assert.True(table.Game.Get<Form>("__utilities_utilities").Visible);
+        table.Game.Set("rnd", new FixedDice(3, 4));
+        table.Game.Sub("__utilities_roll_click");
+        Assert.Equal("972", table.Players[0, 14]);
+        Assert.Equal("1028", table.Players[1, 14]);
+        table.Game.Sub("__utilities_close_click");
+        Assert.Equal("1", table.Game.Get<string>("var__player1_playnum"));
+        table.Own(28, "Bob");
+        table.Turn(0, "12", "1000");
+        table.Game.Set("rnd", new FixedDice(3, 4));
+        table.Game.Sub("__utilities_roll_click");
+        Assert.Equal("930", table.Players[0, 14]);
+        table.Game.Sub("__utilities_close_click");
+        table.Own(12, "");
+        table.Own(28, "");
+    }
+
+    [Fact]
+    public void AShortUtilityRentWaitsForMortgagingAndIsPaidOnce() {
+        table.Own(12, "Bob");
+        table.Own(1, "Ann");
+        table.Turn(1, "1", "1000");
+        table.Turn(0, "9", "10");
+        table.Game.Call(p => table.Players[0, 19] = "1");
+        table.Roll(1, 2);
+        table.Game.Set("rnd", new FixedDice(3, 4));
+        table.Game.Post("__utilities_roll_click");
+        table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
+        table.Select("Mediterranean Avenue");
+        table.Game.Answer(DialogResult.Yes);
+        table.Game.Sub("__propertyform_mortgage_click");
+        table.Game.Sub("__propertyform_close_click");
+        table.Game.WaitFor(() => table.Game.Get<string>("var__board_stop") == "0", "the wait ends");
+        Assert.Equal("12", table.Players[0, 14]);
+        Assert.Equal("1028", table.Players[1, 14]);
+        table.Game.Sub("__utilities_close_click");
+        table.Game.Call(p => table.Squares[1, 9] = "no");
+        table.Own(12, "");
+        table.Own(1, "");
+    }
+
+    [Fact]
+    public void AShortRailroadRentIsChargedAfterMortgaging() {
+        table.Own(5, "Bob");
+        table.Own(1, "Ann");
+        table.Turn(1, "1", "1000");
+        table.Turn(0, "2", "10");
+        table.Game.Set("rnd", new FixedDice(1, 2));
+        table.Game.Post("__board_roll_click");
+        table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
+        table.Select("Mediterranean Avenue");
+        table.Game.Answer(DialogResult.Yes);
+        table.Game.Sub("__propertyform_mortgage_click");
+        table.Game.Sub("__propertyform_close_click");
+        table.Game.WaitFor(() => table.Game.Get<string>("var__player1_playnum") == "1", "the turn passes");
+        Assert.Equal("15", table.Players[0, 14]);
+        Assert.Equal("1025", table.Players[1, 14]);
+        table.Game.Call(p => table.Squares[1, 9] = "no");
+        table.Own(5, "");
+        table.Own(1, "");
+    }
+
+    [Fact]
+    public void BoardwalkCountsAsSomethingLeftToMortgage() {
+        table.Own(39, "Ann");
+        table.Turn(0, "0", "0");
+        Assert.Equal("", table.Game.Sub("__propertyform_notenoughmoney"));
+        Assert.Equal("You still do not have enough money and you still have some properties to mortgage.", table.Game.LastSeen);
+        Assert.Equal("Ann", table.Players[0, 0]);
+        table.Own(39, "");
+    }
+
+    [Fact]
+    public void PayingTheJailFineWaitsForMortgagingAndTakesItAfter() {
+        table.Own(1, "Ann");
+        table.Own(3, "Ann");
+        table.Turn(0, "10", "10");
+        table.Game.Call(p => table.Players[0, 17] = "1");
+        table.Game.Answer(DialogResult.Yes);
+        table.Game.Post("__jailchoice_pay_click");
+        table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
+        Assert.Equal("1", table.Players[0, 17]);
+        foreach (string square in new[] { "Mediterranean Avenue", "Baltic Avenue" }) {
+            table.Select(square);
+            table.Game.Answer(DialogResult.Yes);
+            table.Game.Sub("__propertyform_mortgage_click");
+        }
+        table.Game.Sub("__propertyform_close_click");
+        table.Game.WaitFor(() => table.Players[0, 17] == "0", "the player is freed");
+        Assert.Equal("20", table.Players[0, 14]);
+        table.Game.Call(p => { table.Squares[1, 9] = "no"; table.Squares[3, 9] = "no"; return 0; });
+        table.Own(1, "");
+        table.Own(3, "");
+    }
+
+    [Fact]
+    public void DeedAndUnmortgage() {
+        table.Own(39, "Ann");
+        table.Turn(0, "0", "800");
+        table.Game.Sub("__board_properties_click");
+        table.Select("Boardwalk");
+        table.Game.Sub("__propertyform_deed_click");
+        Assert.StartsWith("Boardwalk has an original rent of $50 with 1 house $200", table.Game.LastSeen);
+        table.Game.Answer(DialogResult.Yes);
+        table.Game.Sub("__propertyform_mortgage_click");
+        Assert.Equal("1000", table.Players[0, 14]);
+        Assert.True(table.Game.Get<Button>("__propertyform_unmortgage").Visible);
+        table.Game.Answer(DialogResult.Yes);
+        table.Game.Sub("__propertyform_unmortgage_click");
+        Assert.Equal("no", table.Squares[39, 9]);
+        Assert.Equal("800", table.Players[0, 14]);
+        table.Game.Sub("__propertyform_close_click");
+        table.Own(39, "");
+    }
+
+    [Fact]
+    public void HousesAndAHotelAreBoughtAndSoldBackAndTheSquareIsSold() {
+        table.Own(37, "Ann");
+        table.Own(39, "Ann");
+        table.Turn(0, "0", "1500");
+        table.Game.Sub("__board_properties_click");
+        table.Select("Boardwalk");
+        table.Game.Sub("__propertyform_buyandsell_click");
+        ComboBox kind = table.Game.Get<ComboBox>("__buyform_combobox1");
+        Assert.Equal(new object[] { "Property", "Houses" }, table.Game.Call(p => kind.Items.Cast<object>().ToArray()));
+        Assert.False(table.Game.Call(p => table.Game.Get<Button>("__buyform_buy").Visible));
+        table.Game.Call(p => kind.SelectedIndex = 1);
+        table.Game.WaitFor(() => table.Game.Call(p => table.Game.Get<Button>("__buyform_buy").Visible && table.Game.Get<NumericUpDown>("__buyform_num1").Visible), "Houses shows Buy and the number box");
+        table.Game.Call(p => table.Game.Get<NumericUpDown>("__buyform_num1").Value = 4);
+        table.Game.Answer(DialogResult.Yes);
+        table.Game.Sub("__buyform_buy_click");
+        Assert.Equal("4", table.Squares[39, 11]);
+        Assert.Equal("1700", table.Squares[39, 2]);
+        Assert.Equal("700", table.Players[0, 14]);
+
+        BuySell("Hotel", "__buyform_buy_click");
+        Assert.Equal("5", table.Squares[39, 11]);
+        Assert.Equal("2000", table.Squares[39, 2]);
+        Assert.Equal("500", table.Players[0, 14]);
+        Assert.Equal("false", table.Game.Sub("__buyform_checknumberofhouses"));
+
+        BuySell("Hotel", "__buyform_sell_click");
+        Assert.Equal("4", table.Squares[39, 11]);
+        Assert.Equal("1700", table.Squares[39, 2]);
+        Assert.Equal("600", table.Players[0, 14]);
+
+        table.Game.Call(p => table.Game.Get<NumericUpDown>("__buyform_num1").Value = 2);
+        BuySell("Houses", "__buyform_sell_click");
+        Assert.Equal("2", table.Squares[39, 11]);
+        Assert.Equal("600", table.Squares[39, 2]);
+        Assert.Equal("800", table.Players[0, 14]);
+
+        BuySell("Property", "__buyform_sell_click");
+        Assert.Equal("", table.Squares[39, 1]);
+        Assert.Equal("0", table.Squares[39, 11]);
+        Assert.Equal("1200", table.Players[0, 14]);
+        Assert.DoesNotContain("Boardwalk", table.Game.Get<ListBox>("__propertyform_listbox1").Items.Cast<object>());
+        table.Game.Sub("__propertyform_close_click");
+        table.Own(37, "");
+    }
+
+    /// <summary>Opens Buy/Sell on the selected square, picks the kind and presses the button, answering Yes.</summary>
+    void BuySell(string kind, string button) {
+        table.Select("Boardwalk");
+        table.Game.Sub("__propertyform_buyandsell_click");
+        table.Game.Call(p => { ComboBox box = table.Game.Get<ComboBox>("__buyform_combobox1"); box.SelectedIndex = box.Items.IndexOf(kind); return 0; });
+        table.Game.Answer(DialogResult.Yes);
+        table.Game.Sub(button);
     }
 }

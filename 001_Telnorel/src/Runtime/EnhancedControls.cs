@@ -269,8 +269,9 @@ namespace Telnorel.EnhancedControls {
         }
 
         public void AddEvents() {
+            // Only a selected item is a selection: clearing the list raises no event for the sub.
             SelectedIndexChanged += delegate {
-                events.Raise(name, "selectionchanged", SelectedIndex.ToString(b4p.cul), SelectedIndex < 0 ? "" : Items[SelectedIndex].ToString());
+                if (SelectedIndex >= 0) events.Raise(name, "selectionchanged", SelectedIndex.ToString(b4p.cul), Items[SelectedIndex].ToString());
             };
         }
 
