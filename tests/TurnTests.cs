@@ -160,26 +160,13 @@ public class TurnTests : IClassFixture<TwoPlayers> {
     }
 
     [Fact]
-    public void PropertiesFormMortgagesAndHasStatisticsButNoHousesOnRailroads() {
-        table.Own(39, "Ann");
-        table.Own(5, "Ann");
-        table.Turn(0, "0");
-        table.Game.Sub("__board_properties_click");
-        Assert.True(table.Game.Get<Button>("__propertyform_statistics").Visible);
-        Assert.Contains("Boardwalk", table.Game.Get<ListBox>("__propertyform_listbox1").Items.Cast<object>());
-        table.Game.Call(p => table.Game.Get<ListBox>("__propertyform_listbox1").SelectedIndex = 1);
-        Assert.True(table.Game.Get<Button>("__propertyform_mortgage").Visible);
-        table.Game.Answer(DialogResult.Yes);
-        table.Game.Sub("__propertyform_mortgage_click");
-        Assert.Equal("yes", table.Squares[39, 9]);
-        Assert.Equal("1700", table.Players[0, 14]);
+    public void HousesAreOfferedOnStreetsButNotOnRailroads() {
         table.Game.Call(p => { table.Game.Get<ComboBox>("__buyform_combobox1").Items.Clear(); return 0; });
         table.Game.Sub("__propertyform_addhouses", "5");
         Assert.Empty(table.Game.Get<ComboBox>("__buyform_combobox1").Items);
-        table.Game.Sub("__propertyform_close_click");
-        table.Game.Call(p => { table.Squares[39, 9] = "no"; return 0; });
-        table.Own(39, "");
-        table.Own(5, "");
+        table.Game.Sub("__propertyform_addhouses", "39");
+        Assert.Equal(new object[] { "Houses" }, table.Game.Call(p => table.Game.Get<ComboBox>("__buyform_combobox1").Items.Cast<object>().ToArray()));
+        table.Game.Call(p => { table.Game.Get<ComboBox>("__buyform_combobox1").Items.Clear(); return 0; });
     }
 
     [Fact]
@@ -284,11 +271,14 @@ public class TurnTests : IClassFixture<TwoPlayers> {
     }
 
     [Fact]
-    public void DeedAndUnmortgage() {
+    public void StatisticsDeedMortgageAndUnmortgageOnAOneSquareList() {
         table.Own(39, "Ann");
         table.Turn(0, "0", "800");
         table.Game.Sub("__board_properties_click");
+        Assert.True(table.Game.Get<Button>("__propertyform_mortgage").Visible);
         table.Select("Boardwalk");
+        table.Game.Call(p => { table.Game.Get<Button>("__propertyform_statistics").PerformClick(); return 0; });
+        Assert.StartsWith("Boardwalk has a current rent value of $50", table.Game.LastSeen);
         table.Game.Sub("__propertyform_deed_click");
         Assert.StartsWith("Boardwalk has an original rent of $50 with 1 house $200", table.Game.LastSeen);
         table.Game.Answer(DialogResult.Yes);
