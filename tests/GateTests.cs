@@ -69,13 +69,8 @@ public class GateTests {
 
             // Ann mortgages what she has, is still short when she closes the Properties form, and is out.
             table.Turn(0, "36", "10");
-            table.Game.Set("rnd", new FixedDice(1, 2));
-            table.Game.Post("__board_roll_click");
-            table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
-            table.Select("Baltic Avenue");
-            table.Game.Answer(DialogResult.Yes);
-            table.Game.Sub("__propertyform_mortgage_click");
-            table.Game.Sub("__propertyform_close_click");
+            table.PostRoll(1, 2);
+            table.MortgageAndClose("Baltic Avenue");
             table.Game.WaitFor(() => table.Game.Get<string>("var__player1_playnum") != "0", "the turn passes");
             Assert.False(table.Game.Get<Form>("__propertyform_form1").Visible);
             Assert.Equal("1", table.Players[0, 20]);
@@ -87,8 +82,7 @@ public class GateTests {
             // The computer, owning nothing, goes bankrupt and play goes on.
             table.Turn(3, "36", "10");
             table.Game.Set("var__board_pm", "1");
-            table.Game.Set("rnd", new FixedDice(1, 2));
-            table.Game.Post("__board_roll_click");
+            table.PostRoll(1, 2);
             table.Game.WaitFor(() => table.Players[3, 20] == "1" && table.Game.Get<string>("var__player1_playnum") != "3", "the computer is out and the turn passes");
             Assert.Equal("0", table.Game.Get<string>("var__board_stop"));
             Assert.False(table.Game.Get<Form>("__propertyform_form1").Visible);
@@ -97,8 +91,7 @@ public class GateTests {
             // Cy, owning nothing, goes bankrupt and Bob has won.
             table.Turn(2, "36", "10");
             table.Game.Set("var__board_pm", "0");
-            table.Game.Set("rnd", new FixedDice(1, 2));
-            table.Game.Post("__board_roll_click");
+            table.PostRoll(1, 2);
             Assert.True(table.Game.Ended);
             Assert.Contains("Congratulations Bob you have won the game.", table.Game.Seen);
         }

@@ -63,6 +63,23 @@ public class Table : IDisposable {
         Game.Sub("__board_roll_click");
     }
 
+    /// <summary>Rolls without waiting, for a roll that stops on a form.</summary>
+    public void PostRoll(params int[] dice) {
+        Game.Set("rnd", new FixedDice(dice));
+        Game.Post("__board_roll_click");
+    }
+
+    /// <summary>On the Properties form that a shortfall opened, mortgages the named squares and closes it.</summary>
+    public void MortgageAndClose(params string[] squares) {
+        Game.WaitFor(() => Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
+        foreach (string square in squares) {
+            Select(square);
+            Game.Answer(DialogResult.Yes);
+            Game.Sub("__propertyform_mortgage_click");
+        }
+        Game.Sub("__propertyform_close_click");
+    }
+
     /// <summary>Selects the named square in the Properties form's list.</summary>
     public void Select(string square) {
         int index = Game.Call(p => Game.Get<ListBox>("__propertyform_listbox1").Items.IndexOf(square));

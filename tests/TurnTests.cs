@@ -57,11 +57,7 @@ public class TurnTests : IClassFixture<TwoPlayers> {
         table.Turn(0, "36", "250");
         table.Game.Answer(DialogResult.Yes, DialogResult.Yes);
         table.Roll(1, 2);
-        table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
-        table.Select("Park Place");
-        table.Game.Answer(DialogResult.Yes);
-        table.Game.Sub("__propertyform_mortgage_click");
-        table.Game.Sub("__propertyform_close_click");
+        table.MortgageAndClose("Park Place");
         table.Game.WaitFor(() => table.Squares[39, 1] == "Ann", "Boardwalk is bought");
         Assert.Equal("25", table.Players[0, 14]);
         table.Game.WaitFor(() => table.Game.Get<string>("var__player1_playnum") == "1", "the turn passes");
@@ -202,11 +198,7 @@ public class TurnTests : IClassFixture<TwoPlayers> {
         table.Roll(1, 2);
         table.Game.Set("rnd", new FixedDice(3, 4));
         table.Game.Post("__utilities_roll_click");
-        table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
-        table.Select("Mediterranean Avenue");
-        table.Game.Answer(DialogResult.Yes);
-        table.Game.Sub("__propertyform_mortgage_click");
-        table.Game.Sub("__propertyform_close_click");
+        table.MortgageAndClose("Mediterranean Avenue");
         table.Game.WaitFor(() => table.Game.Get<string>("var__board_stop") == "0", "the wait ends");
         Assert.Equal("12", table.Players[0, 14]);
         Assert.Equal("1028", table.Players[1, 14]);
@@ -222,13 +214,8 @@ public class TurnTests : IClassFixture<TwoPlayers> {
         table.Own(1, "Ann");
         table.Turn(1, "1", "1000");
         table.Turn(0, "2", "10");
-        table.Game.Set("rnd", new FixedDice(1, 2));
-        table.Game.Post("__board_roll_click");
-        table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
-        table.Select("Mediterranean Avenue");
-        table.Game.Answer(DialogResult.Yes);
-        table.Game.Sub("__propertyform_mortgage_click");
-        table.Game.Sub("__propertyform_close_click");
+        table.PostRoll(1, 2);
+        table.MortgageAndClose("Mediterranean Avenue");
         table.Game.WaitFor(() => table.Game.Get<string>("var__player1_playnum") == "1", "the turn passes");
         Assert.Equal("15", table.Players[0, 14]);
         Assert.Equal("1025", table.Players[1, 14]);
@@ -257,12 +244,8 @@ public class TurnTests : IClassFixture<TwoPlayers> {
         table.Game.Post("__jailchoice_pay_click");
         table.Game.WaitFor(() => table.Game.Get<Form>("__propertyform_form1").Visible, "the Properties form opens");
         Assert.Equal("1", table.Players[0, 17]);
-        foreach (string square in new[] { "Mediterranean Avenue", "Baltic Avenue" }) {
-            table.Select(square);
-            table.Game.Answer(DialogResult.Yes);
-            table.Game.Sub("__propertyform_mortgage_click");
-        }
-        table.Game.Sub("__propertyform_close_click");
+        Assert.Equal("10", table.Players[0, 14]);
+        table.MortgageAndClose("Mediterranean Avenue", "Baltic Avenue");
         table.Game.WaitFor(() => table.Players[0, 17] == "0", "the player is freed");
         Assert.Equal("20", table.Players[0, 14]);
         table.Game.Call(p => { table.Squares[1, 9] = "no"; table.Squares[3, 9] = "no"; return 0; });
