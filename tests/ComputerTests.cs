@@ -61,6 +61,48 @@ public class ComputerTests : IClassFixture<AgainstComputer> {
     }
 
     [Fact]
+    public void TheComputerUnmortgagesTheDearestSquareItCanAffordAtItsMortgageCost() {
+        table.Turn(1, "30", "150");
+        table.Own(3, "PC");
+        table.Own(39, "PC");
+        table.Game.Call(p => { table.Squares[3, 9] = "yes"; table.Squares[39, 9] = "yes"; return 0; });
+        table.Game.Sub("__pacmate_unmortgage");
+        Assert.Equal("yes", table.Squares[39, 9]);
+        Assert.Equal("no", table.Squares[3, 9]);
+        Assert.Equal("120", table.Players[1, 14]);
+        NoErrorBox();
+        table.Game.Call(p => table.Squares[39, 9] = "no");
+        table.Own(3, "");
+        table.Own(39, "");
+    }
+
+    [Fact]
+    public void MortgagesThatJustCoverTheDebtKeepTheComputerInTheGame() {
+        table.Turn(1, "0", "0");
+        table.Own(3, "PC");
+        table.Game.Call(p => table.Players[1, 19] = "1");
+        table.Game.Sub("__pacmate_mortgage", "30");
+        Assert.Equal("yes", table.Squares[3, 9]);
+        Assert.Equal("30", table.Players[1, 14]);
+        Assert.Equal("PC", table.Players[1, 0]);
+        table.Game.Call(p => table.Squares[3, 9] = "no");
+        table.Own(3, "");
+    }
+
+    [Fact]
+    public void TheComputersPropertyTimerSelectsEachListedSquareInTurnAndStops() {
+        table.Game.Set("var__pacmate_houses", "0");
+        System.Windows.Forms.ListBox list = table.Game.Get<System.Windows.Forms.ListBox>("__propertyform_listbox1");
+        table.Game.Call(p => { list.Items.Clear(); list.Items.Add("Baltic Avenue"); list.Items.Add("Boardwalk"); return 0; });
+        table.Game.Sub("__propertyform_pmselectproperty");
+        table.Game.WaitFor(() => !table.Game.Call(p => table.Game.Get<System.Windows.Forms.Timer>("__propertyform_pmselect").Enabled), "the timer stops");
+        Assert.Equal(1, table.Game.Call(p => list.SelectedIndex));
+        NoErrorBox();
+        table.Game.Call(p => { list.Items.Clear(); return 0; });
+        table.Game.Set("var__pacmate_houses", "1");
+    }
+
+    [Fact]
     public void ACardTheComputerCannotPayIsPaidByMortgagingAndDoesNotHoldTheBoard() {
         table.Turn(1, "17", "50");
         table.Own(3, "PC");

@@ -44,7 +44,7 @@ public class IoTests : IClassFixture<StartedGame> {
         game.Set("var__io_numbers", "false");
         game.Sub("__io_printwithnotime", "What is your name?");
         game.Sub("__io_inputline", "answer");
-        TextBox box = Typed('A', '1', 'n');
+        TextBox box = Typed(' ', 'A', '1', 'n');
         Assert.EndsWith("What is your name?\r\nAn", box.Text);
         game.Call(p => box.SelectionStart = box.Text.Length - 2);
         Typed('\b');

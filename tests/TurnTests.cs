@@ -116,6 +116,55 @@ public class TurnTests : IClassFixture<TwoPlayers> {
     }
 
     [Fact]
+    public void TheChanceDeckIsReshuffledAtItsBottomMarkAndTheUtilityCardPaysForPassingGo() {
+        table.Turn(0, "7");
+        System.Collections.Stack deck = table.Game.Get<System.Collections.Stack>("__cards_chancestack");
+        table.Game.Call(p => { deck.Clear(); deck.Push("0"); deck.Push("13"); return 0; });
+        table.Game.Sub("__cards_pickchancecard");
+        Assert.Equal(16, table.Game.Call(p => deck.Count));
+        Assert.NotEqual("0", table.Game.Call(p => (string)deck.Peek()));
+        table.Own(12, "");
+        table.Turn(0, "36");
+        table.Game.Call(p => { deck.Push("12"); return 0; });
+        table.Game.Sub("__cards_pickchancecard");
+        Assert.Equal("12", table.Players[0, 16]);
+        Assert.Equal("1700", table.Players[0, 14]);
+        table.Game.Set("var__utilities_fromcard", "false");
+    }
+
+    [Fact]
+    public void PlayerRoutinesNameTheCompassCountTurnsAndWrapTheHeading() {
+        table.Turn(0, "0");
+        string[,] saved = (string[,])table.Players.Clone();
+        table.Game.Call(p => { table.Players[0, 15] = "4"; table.Players[0, 12] = "350"; return 0; });
+        table.Game.Set("var__player1_cdegrees", "20");
+        table.Game.Sub("__player1_increasecompass");
+        Assert.Equal("north", table.Players[0, 11]);
+        table.Game.Sub("__player1_increaseturnsamount", "2");
+        Assert.Equal("2", table.Players[0, 10]);
+        table.Game.Sub("__player1_degreesincrease");
+        Assert.Equal("10", table.Players[0, 12]);
+        table.Game.Sub("__player1_degreesdecrease");
+        table.Game.Sub("__player1_degreesdecrease");
+        Assert.Equal("330", table.Players[0, 12]);
+        table.Game.Call(p => { System.Array.Copy(saved, table.Players, saved.Length); return 0; });
+    }
+
+    [Fact]
+    public void RebuildingThePlayerTableLeavesAPlayerWhoIsOutOfTheGameOut() {
+        string[,] saved = (string[,])table.Players.Clone();
+        table.Game.Call(p => { table.Players[0, 20] = "0"; table.Players[1, 20] = "0"; return 0; });
+        table.Game.Sub("__player1_rebuildstructure");
+        table.Game.Call(p => { table.Players[1, 0] = ""; table.Players[1, 20] = "1"; return 0; });
+        table.Game.Sub("__player1_rebuildstructure");
+        Assert.Equal("Ann", table.Players[0, 0]);
+        Assert.Equal("0", table.Players[0, 20]);
+        Assert.Equal("", table.Players[1, 0]);
+        Assert.Equal("1", table.Players[1, 20]);
+        table.Game.Call(p => { System.Array.Copy(saved, table.Players, saved.Length); return 0; });
+    }
+
+    [Fact]
     public void TaxesAndFreeParking() {
         table.Turn(0, "4");
         table.Game.Set("var__board_center", "0");
@@ -273,6 +322,24 @@ public class TurnTests : IClassFixture<TwoPlayers> {
         Assert.Equal("no", table.Squares[39, 9]);
         Assert.Equal("800", table.Players[0, 14]);
         table.Game.Sub("__propertyform_close_click");
+        table.Own(39, "");
+    }
+
+    [Fact]
+    public void AMortgagedFirstSquareShowsUnmortgageWhenTheLayoutLeftBothButtonsOff() {
+        table.Own(39, "Ann");
+        table.Game.Call(p => table.Squares[39, 9] = "yes");
+        table.Turn(0, "0");
+        table.Game.Call(p => {
+            table.Game.Get<Button>("__propertyform_mortgage").Enabled = false;
+            table.Game.Get<Button>("__propertyform_unmortgage").Enabled = false;
+            return 0;
+        });
+        table.Game.Sub("__board_properties_click");
+        Assert.True(table.Game.Call(p => table.Game.Get<Button>("__propertyform_unmortgage").Enabled));
+        Assert.False(table.Game.Call(p => table.Game.Get<Button>("__propertyform_mortgage").Visible));
+        table.Game.Sub("__propertyform_close_click");
+        table.Game.Call(p => table.Squares[39, 9] = "no");
         table.Own(39, "");
     }
 

@@ -61,7 +61,8 @@ return "";
 }
 }
 // State 0 is the first key after a prompt. It starts a fresh line and records where input begins.
-// Enter or space is swallowed here, and any other key goes through as the first typed character.
+// Enter or space is swallowed here and not counted, and any other key goes through as the first
+// typed character.
 if(LCompareEqual(var__io_k, "0")) {
 if(((int)var__io_key[0]).ToString(cul) == "13" || LCompareEqual(var__io_key, " ")) {
 senderBox.handled = true;
@@ -71,7 +72,7 @@ senderBox.Text = senderBox.Text + "\r\n";
 senderBox.SelectionStart = senderBox.Text.Length;
 // var__io_ss marks where typed input begins. The backspace and caret checks compare against it.
 var__io_ss = senderBox.Text.Length.ToString(cul);
-var__io_lk = ((var__io_lk == "" ? 0d : double.Parse(var__io_lk, cul)) +1).ToString(cul);
+if(!senderBox.handled) var__io_lk = ((var__io_lk == "" ? 0d : double.Parse(var__io_lk, cul)) +1).ToString(cul);
 return "";
 }
 if(LCompareEqual(var__io_k, "1")) {
@@ -248,7 +249,7 @@ __io_label2.Refresh();
 __io_label2.Visible = bool.Parse("true".ToLower(cul));
 __io_label2.Text = var__io_t;
 __io_label1.Visible = bool.Parse("false".ToLower(cul));
-__io_label1.MyEnabled = bool.Parse("true".ToLower(cul));
+__io_label1.MyEnabled = bool.Parse("false".ToLower(cul));
 __io_label1.Refresh();
 __io_label2.Focus();
 if(LCompareEqual(var__io_i, "0") || LCompareEqual(var__io_c, "")) {

@@ -473,9 +473,10 @@ namespace Telnorel
 				}
 				if(LCompareEqual((var__propertyform_e = var__main_properties[(int)double.Parse(var__propertyform_c == ""?"0":var__propertyform_c, cul), 9]) ?? "", "yes"))
 				{
-					// The button swap happens only while the mortgage button is enabled, so
-					// choosing a mortgaged property again does not toggle the buttons twice.
-					if((!(__propertyform_mortgage.Enabled.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+					// The button swap happens only while the unmortgage button is off, so choosing
+					// a mortgaged property again does not toggle the buttons twice, and the first
+					// selection after the first-focus layout turned both off still shows it.
+					if((!(__propertyform_unmortgage.Enabled.ToString(cul).ToLower(cul)== "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
 					{
 						__propertyform_unmortgage.Enabled = bool.Parse("true".ToLower(cul));
 						__propertyform_unmortgage.Visible = bool.Parse("true".ToLower(cul));
@@ -529,6 +530,7 @@ namespace Telnorel
     private string __propertyform_pmselectproperty()
     {
         try{
+				var__propertyform_propertytimer = "0";
 				__propertyform_pmselect.Enabled = bool.Parse("true".ToLower(cul));
 				return "";
 			} catch(Exception ex){ ShowError(ex,"_propertyform_pmselectproperty"); return ""; }

@@ -10,26 +10,20 @@ namespace Telnorel {
     public partial class b4p {
 
         /// <summary>
-        /// Timer handler that selects an entry in the property list and then re-checks houses; the
-        /// counter is a local string, so nothing persists between ticks.
+        /// Timer handler that selects the next entry in the property list and then re-checks houses;
+        /// the counter is kept between ticks and set back to "0" when the timer is started.
         /// </summary>
         string __propertyform_pmselect_tick() {
-            string _propertyform_pmselect_tick , _1_propertytimer = "";
+            string _propertyform_pmselect_tick;
             try 
             {
                 {
-                    _1_propertytimer = "0";
-                    // The counter is reset to "0" on every tick just above, so this always selects
-                    // the first list item; the increment below never carries over to the next
-                    // tick.
-                    if (((_1_propertytimer == "" ? 0d : double.Parse(_1_propertytimer, cul)) < __propertyform_listbox1.Items.Count)) {
-                        __propertyform_listbox1.SelectedIndex = (int) (_1_propertytimer == "" ? 0d : double.Parse(_1_propertytimer, cul));
+                    if (((var__propertyform_propertytimer == "" ? 0d : double.Parse(var__propertyform_propertytimer, cul)) < __propertyform_listbox1.Items.Count)) {
+                        __propertyform_listbox1.SelectedIndex = (int) (var__propertyform_propertytimer == "" ? 0d : double.Parse(var__propertyform_propertytimer, cul));
                     }
-                    _1_propertytimer = (((_1_propertytimer == "" ? 0d : double.Parse(_1_propertytimer, cul)) + 1d)).ToString(cul);
-                    // The timer is disabled only when the counter equals the item count, and the
-                    // counter is always "1" here, so this happens only for a list with exactly one
-                    // item.
-                    if (LCompareEqual(_1_propertytimer, __propertyform_listbox1.Items.Count.ToString(cul))) {
+                    var__propertyform_propertytimer = (((var__propertyform_propertytimer == "" ? 0d : double.Parse(var__propertyform_propertytimer, cul)) + 1d)).ToString(cul);
+                    // The timer is disabled once every item has been selected.
+                    if (LCompareEqual(var__propertyform_propertytimer, __propertyform_listbox1.Items.Count.ToString(cul))) {
                         __propertyform_pmselect.Enabled = bool.Parse("false".ToLower(cul));
                     }
                     // Runs on every tick, including ticks after the list has been re-selected.

@@ -512,9 +512,8 @@ namespace Telnorel
                     // 6 is the integer value of DialogResult.Yes.
                     if (LCompareEqual(A, "6"))
                     {
-                        // A strictly greater balance is needed, so a balance equal to the price is
-                        // refused.
-                        if (((D = var__player1_player[(int)(var__player1_playnum == "" ? 0 : double.Parse(var__player1_playnum, cul)), 14]) == null ? 0 : double.Parse(D == "" ? "0" : D, cul)) > ((E = var__main_properties[(int)(var__board_a == "" ? 0 : double.Parse(var__board_a, cul)), 10]) == null ? 0 : double.Parse(E == "" ? "0" : E, cul)))
+                        // A balance equal to the price is enough to buy.
+                        if (((D = var__player1_player[(int)(var__player1_playnum == "" ? 0 : double.Parse(var__player1_playnum, cul)), 14]) == null ? 0 : double.Parse(D == "" ? "0" : D, cul)) >= ((E = var__main_properties[(int)(var__board_a == "" ? 0 : double.Parse(var__board_a, cul)), 10]) == null ? 0 : double.Parse(E == "" ? "0" : E, cul)))
                         {
                             // The owner is set before the money is taken. The price is read from
                             // the square at the player's current location, not from var__board_a,

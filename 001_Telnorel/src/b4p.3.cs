@@ -87,10 +87,8 @@ namespace Telnorel {
 			string priceText = "";
 			try {
 				money = (((var__player1_player[(int)((var__player1_playnum == "") ? 0d : double.Parse(var__player1_playnum, cul)), 14] == null) ? "" : (money = var__player1_player[(int)((var__player1_playnum == "") ? 0d : double.Parse(var__player1_playnum, cul)), 14])));
-				// The comparison is strict, so money equal to the price still counts as not
-				// enough. For example, $200 against a price of $200 shows the "Still Not Enough
-				// Money" box.
-				if ((((money == null) ? 0d : double.Parse(((money == "") ? "0" : money), cul)) > (((var__main_properties[(int)((var__board_a == "") ? 0d : double.Parse(var__board_a, cul)), 10] == null) ? 0d : double.Parse(((priceCell = var__main_properties[(int)((var__board_a == "") ? 0d : double.Parse(var__board_a, cul)), 10]) == "" ? "0" : priceCell), cul)))))
+				// Money equal to the price is enough. For example, $200 buys a square priced $200.
+				if ((((money == null) ? 0d : double.Parse(((money == "") ? "0" : money), cul)) >= (((var__main_properties[(int)((var__board_a == "") ? 0d : double.Parse(var__board_a, cul)), 10] == null) ? 0d : double.Parse(((priceCell = var__main_properties[(int)((var__board_a == "") ? 0d : double.Parse(var__board_a, cul)), 10]) == "" ? "0" : priceCell), cul)))))
 {
 					price = (((var__main_properties[(int)((var__board_a == "") ? 0d : double.Parse(var__board_a, cul)), 10] == null) ? "" : (price = var__main_properties[(int)((var__board_a == "") ? 0d : double.Parse(var__board_a, cul)), 10])));
 					__player1_decreasemoney((((price == null) ? "" : price)));
@@ -168,8 +166,8 @@ namespace Telnorel {
 				if ((((unmortgaged == "") ? 0d : double.Parse(unmortgaged, cul)) > 0d)) {
 					// When at least one such property exists, the flags are set before the
 					// properties screen opens, so its later handling via the propform timer takes
-					// the "2" path.
-					var__board_propform = "2";
+					// the "3" path, the rent.
+					var__board_propform = "3";
 					var__board_payrent1 = "1";
 					__board_properties_click();
 					var__board_stop = "1";
@@ -190,9 +188,8 @@ namespace Telnorel {
 			string rent = "";
 			try {
 				money = (((var__player1_player[(int)((var__player1_playnum == "") ? 0d : double.Parse(var__player1_playnum, cul)), 14] == null) ? "" : (money = var__player1_player[(int)((var__player1_playnum == "") ? 0d : double.Parse(var__player1_playnum, cul)), 14])));
-				// Strict comparison again: money exactly equal to the rent goes to
-				// __board_notenoughmoney, which then reports a shortfall of $0.
-				if ((((money == null) ? 0d : double.Parse(((money == "") ? "0" : money), cul)) > (((var__main_properties[(int)double.Parse(__player1_getlocation(), cul), 2] == null) ? 0d : double.Parse(((rentCell = var__main_properties[(int)double.Parse(__player1_getlocation(), cul), 2]) == "" ? "0" : rentCell), cul)))))
+				// Money exactly equal to the rent pays it; only less goes to __board_notenoughmoney.
+				if ((((money == null) ? 0d : double.Parse(((money == "") ? "0" : money), cul)) >= (((var__main_properties[(int)double.Parse(__player1_getlocation(), cul), 2] == null) ? 0d : double.Parse(((rentCell = var__main_properties[(int)double.Parse(__player1_getlocation(), cul), 2]) == "" ? "0" : rentCell), cul)))))
 {
 					rent = (((var__main_properties[(int)double.Parse(__player1_getlocation(), cul), 2] == null) ? "" : (rent = var__main_properties[(int)double.Parse(__player1_getlocation(), cul), 2])));
 					__player1_decreasemoney((((rent == null) ? "" : rent)));}

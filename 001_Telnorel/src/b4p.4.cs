@@ -533,9 +533,9 @@ namespace Telnorel {
 					}
 					cardNumber="0";
 				}
-				// The chance deck is reshuffled only when its stack is fully empty, not when the
-				// "0" entry is on top.
-				if (__cards_chancestack.Count.ToString(cul) == "0") {
+				// The "0" pushed at load marks the bottom of the chance deck; the deck is
+				// reshuffled once that entry is on top.
+				if  (((string)(__cards_chancestack.Peek() as string))==("0" as string)) {
 					__cards_shufflestack1();
 				}
 				result="";
@@ -612,6 +612,9 @@ namespace Telnorel {
 				if  (cost>((money==null)? 0 : double.Parse(((balance=="")? "0" : balance),cul))) {
 					__cards_outofmoney(total);
 				}
+				while  (LCompareEqual(var__board_stop,"1")) {
+					Application.DoEvents();
+				}
 				__player1_decreasemoney(total);
 				var__board_center=(((var__board_center=="")? 0 : double.Parse(var__board_center,cul))+((total=="")? 0 : double.Parse(total,cul))).ToString(cul);
 				Other.Sound(Path.Combine(b4pdir,"repairs.wav"));
@@ -676,7 +679,7 @@ namespace Telnorel {
 		}
 		/// <summary>
 		/// Walks forward to square 12 or 28, wrapping 39 → 0; staying put if already on one.
-		/// Wrapping here calls no __board_passgo.
+		/// Wrapping past Go pays the $200 through __board_passgo, as the railroad card does.
 		/// </summary>
 		private string __cards_gotoutility() {
 			String location="";
@@ -687,6 +690,7 @@ namespace Telnorel {
 					if  (!(LCompareEqual(location,"12") || LCompareEqual(location,"28"))) {
 						if  (LCompareEqual(location,"39")) {
 							location="0";
+							__board_passgo();
 						}
 						else {
 							location=(((location=="")? 0 : double.Parse(location,cul))+1).ToString(cul);

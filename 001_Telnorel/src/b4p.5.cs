@@ -64,11 +64,14 @@ namespace Telnorel
                     return "";
                 }
                 // When the charge exceeds the player's money (column 14), the shortfall screen is
-                // shown first. The deduction below still runs afterwards, and decreasemoney floors
-                // the balance at 0.
+                // shown first, and the deduction waits until its stop flag is cleared.
                 if ((string.IsNullOrEmpty(totalpayout) ? 0d : double.Parse(totalpayout, cul)) > (var__player1_player[(int)(string.IsNullOrEmpty(var__player1_playnum) ? 0d : double.Parse(var__player1_playnum, cul)), 14] == null ? 0d : double.Parse(var__player1_player[(int)(string.IsNullOrEmpty(var__player1_playnum) ? 0d : double.Parse(var__player1_playnum, cul)), 14] == "" ? "0" : var__player1_player[(int)(string.IsNullOrEmpty(var__player1_playnum) ? 0d : double.Parse(var__player1_playnum, cul)), 14], cul)))
                 {
                     __cards_outofmoney(totalpayout);
+                }
+                while (LCompareEqual(var__board_stop, "1"))
+                {
+                    Application.DoEvents();
                 }
                 __player1_decreasemoney(totalpayout);
                 // The full charge goes into the centre pot even when the player's balance was

@@ -109,7 +109,7 @@ return "";
 string __player1_stringcompass() {
 try {
 bool var__player1_found = false;
-string var__player1_Select0 = "player(playnum).nCompass";
+string var__player1_Select0 = var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(15d)] ?? "";
 while(true) {
 if (var__player1_Select0 == "1") {
 var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(11d)] = "north";
@@ -169,7 +169,7 @@ return "";
 string __player1_increaseturnsamount(string var__player1_a) {
             string var__player1_b = "";
 try {
-var__player1_b = (DoubleParse(var__player1_b) + DoubleParse(var__player1_a)).ToString(cul);
+var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(10d)] = (DoubleParse((var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(10d)]) ?? "0") + DoubleParse(var__player1_a)).ToString(cul);
 return "";
 }
 catch(Exception ee) {
@@ -443,7 +443,7 @@ var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)] = (
 var__player1_a = (var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)]);
 var__player1_b = var__player1_a;
 if (DoubleParse(var__player1_a) > 360d) {
-var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)] = (360d - (DoubleParse((var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)])))).ToString(cul);
+var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)] = ((DoubleParse((var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)]))) - 360d).ToString(cul);
 }
 return "true";
 }
@@ -469,8 +469,8 @@ var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)] = (
 var__player1_a = (var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)]);
 var__player1_b = var__player1_a;
 if (DoubleParse(var__player1_a) < 0d) {
-// x - 2x is -x, so a negative heading becomes its absolute value. Example: -30 becomes 30.
-var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)] = ((DoubleParse((var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)]))) - 2d * (DoubleParse((var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)])))).ToString(cul);
+// A negative heading wraps round past 0. Example: -30 becomes 330.
+var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)] = ((DoubleParse((var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(12d)]))) + 360d).ToString(cul);
 }
 return "true";
 }

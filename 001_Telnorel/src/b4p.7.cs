@@ -137,8 +137,9 @@ else CloseProgram();
 return "";}
 catch(Exception ex){ShowError(ex,"_player1_gameover");return "";}}
 /// <summary>
-/// Two passes. First, rows with status "0" are copied into struct columns 0 to 7, and then every
-/// row is blanked. Second, the struct is copied back into the same row indexes.
+/// Two passes. First, rows with status "0" are copied into struct columns 0 to 7 (the struct rows
+/// of the others are emptied), and then every row is blanked. Second, the struct is copied back
+/// into the same row indexes.
 /// </summary>
 String __player1_rebuildstructure()
 {try{ String initial="";
@@ -187,9 +188,12 @@ c=(double.Parse(c,cul)+1).ToString(cul);;
 var__player1_struct[(int)(double.Parse(initial,cul)),(int)(double.Parse(c,cul))]=((h3=var__player1_player[(int)(double.Parse(initial,cul)),(int)(19)])==null ? (""):(h3));;
 c=(double.Parse(c,cul)+1).ToString(cul);;
 var__player1_struct[(int)(double.Parse(initial,cul)),(int)(double.Parse(c,cul))]=((h4=var__player1_player[(int)(double.Parse(initial,cul)),(int)(20)])==null ? (""):(h4));;
+} else {
+// A row that is out leaves its struct row empty, so an earlier rebuild's copy is not restored.
+for(int column=0;column<8;column++) var__player1_struct[(int)(double.Parse(initial,cul)),column]="";
 }
-// This blanking runs for every row, active or not, so rows that are out keep only what the second
-// pass restores.
+// This blanking runs for every row, active or not; status "1" keeps a row that is out from
+// counting as active, and the second pass restores the active rows.
 var__player1_player[(int)(double.Parse(initial,cul)),(int)(0)]="";;
 var__player1_player[(int)(double.Parse(initial,cul)),(int)(10)]="0";;
 var__player1_player[(int)(double.Parse(initial,cul)),(int)(14)]="0";;
@@ -197,7 +201,7 @@ var__player1_player[(int)(double.Parse(initial,cul)),(int)(16)]="0";;
 var__player1_player[(int)(double.Parse(initial,cul)),(int)(17)]="0";;
 var__player1_player[(int)(double.Parse(initial,cul)),(int)(18)]="0";;
 var__player1_player[(int)(double.Parse(initial,cul)),(int)(19)]="0";;
-var__player1_player[(int)(double.Parse(initial,cul)),(int)(20)]="0";;
+var__player1_player[(int)(double.Parse(initial,cul)),(int)(20)]="1";;
 initial=(_int=_int+1).ToString(cul);
 }
 getnum2="0";;

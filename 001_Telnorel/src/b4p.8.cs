@@ -154,7 +154,7 @@ namespace Telnorel
 
         /// <summary>
         /// Mortgages the current player's unmortgaged properties in board order until their column
-        /// 8 values add up to more than a. The total is then credited; if it never gets there, the
+        /// 8 values add up to at least a. The total is then credited; if it never gets there, the
         /// player goes bankrupt.
         /// </summary>
         private string __pacmate_mortgage(string var__pacmate_a)
@@ -181,10 +181,10 @@ namespace Telnorel
                     var__pacmate_space = "0";
                     var__pacmate_spacescheck = "0";
                     var__pacmate_spacecheck_welcome = "0";
-                    // The walk stops after space 39, or as soon as the running total exceeds the
+                    // The walk stops after space 39, or as soon as the running total reaches the
                     // requested amount a. Properties are taken in board order from space 0, not by
                     // value.
-                    while (!((var__pacmate_spacecheck_welcome == "" ? 0 : double.Parse(var__pacmate_spacecheck_welcome, cul)) > 39) && !((var__pacmate_spacescheck == "" ? 0 : double.Parse(var__pacmate_spacescheck, cul)) > (var__pacmate_a == "" ? 0 : double.Parse(var__pacmate_a, cul))))
+                    while (!((var__pacmate_spacecheck_welcome == "" ? 0 : double.Parse(var__pacmate_spacecheck_welcome, cul)) > 39) && !((var__pacmate_spacescheck == "" ? 0 : double.Parse(var__pacmate_spacescheck, cul)) >= (var__pacmate_a == "" ? 0 : double.Parse(var__pacmate_a, cul))))
                     {
                         if (CompareEqual(((var__pacmate_singlespace = var__main_properties[(int)(var__pacmate_spacecheck_welcome == "" ? 0 : double.Parse(var__pacmate_spacecheck_welcome, cul)), 1]) != null ? var__pacmate_singlespace : ""), ((var__pacmate_pm_name = var__player1_player[(int)(var__player1_playnum == "" ? 0 : double.Parse(var__player1_playnum, cul)), 0]) == null ? "" : var__pacmate_pm_name)))
                         {
@@ -200,11 +200,10 @@ namespace Telnorel
                         }
                         var__pacmate_spacecheck_welcome = ((var__pacmate_spacecheck_welcome == "" ? 0 : double.Parse(var__pacmate_spacecheck_welcome, cul)) + 1).ToString(cul);
                     }
-                    // The check is strictly greater than a, so an exact match still leads to
-                    // bankruptcy. Example: a = 150 with values 100 and 60 mortgages both, and 160
-                    // is credited. Properties already flagged "yes" stay mortgaged on the bankrupt
-                    // path.
-                    if ((var__pacmate_spacescheck == "" ? 0 : double.Parse(var__pacmate_spacescheck, cul)) > (var__pacmate_a == "" ? 0 : double.Parse(var__pacmate_a, cul)))
+                    // A total that reaches a covers the debt. Example: a = 150 with values 100 and
+                    // 60 mortgages both, and 160 is credited. Properties already flagged "yes"
+                    // stay mortgaged on the bankrupt path.
+                    if ((var__pacmate_spacescheck == "" ? 0 : double.Parse(var__pacmate_spacescheck, cul)) >= (var__pacmate_a == "" ? 0 : double.Parse(var__pacmate_a, cul)))
                     {
                         __player1_increasemoney(var__pacmate_space);
                         return "";
@@ -250,6 +249,9 @@ namespace Telnorel
             string var__pacmate_comes3 = "";
             try
             {
+                // Both lists are filled afresh on every call.
+                __pacmate_spaces.Clear();
+                __pacmate_pmprops.Clear();
                 var__pacmate_num = __player1_getlocation();
                 // The scan starts at the current board location, so only spaces from here to 39
                 // count toward the reserve. A non-empty owner that is not the computer player
@@ -270,29 +272,33 @@ namespace Telnorel
                 var__pacmate_num = "1";
                 // This loop starts at 1, so space 0 is never collected. Only the computer player's
                 // properties marked "yes" (mortgaged) in column 9 are gathered, keyed by their
-                // column 2 value.
+                // column 8 value, the cost of unmortgaging them.
                 for (double __pacmate_unmortgage_form1 = (var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), __pacmate_unmortgage_to1 = 39; __pacmate_unmortgage_form1 <= __pacmate_unmortgage_to1; var__pacmate_num = (__pacmate_unmortgage_form1 += 1).ToString(cul))
                 {
                     if (CompareEqual(((var__pacmate_singlespace = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 1]) == null ? "" : var__pacmate_singlespace), var__main_ai))
                     {
                         if (LCompareEqual(((var__pacmate_comes = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 9]) == null ? "" : var__pacmate_comes), "yes"))
                         {
-                            __pacmate_pmprops.Add(((var__pacmate_comes1 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2]) == null ? "" : var__pacmate_comes1));
+                            __pacmate_pmprops.Add(((var__pacmate_comes1 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 8]) == null ? "" : var__pacmate_comes1));
                             var__pacmate_pmonly = ((var__pacmate_pmonly == "" ? 0 : double.Parse(var__pacmate_pmonly, cul)) + 1).ToString(cul);
                         }
                     }
                 }
                 __pacmate_pmprops.Sort(this.Other.GetComparar(2));
                 var__pacmate_num1 = "1";
-                // The loop below never recomputes this sum, so it is a fixed target. Example: the
-                // top three rents are 50, 40 and 30 (reserve 120) and the highest sorted entry is
-                // 20, giving 140. If 140 is below the cash, the loop never runs and that entry is
-                // unmortgaged; otherwise num1 runs past Count and the method returns without
-                // unmortgaging anything.
+                // The target is the reserve plus the dearest entry, then the next dearest, until
+                // one is below the cash. Example: the top three rents are 50, 40 and 30 (reserve
+                // 120) and the dearest entry is 200, giving 320; with 200 in cash the next entry,
+                // 30, gives 150 and is unmortgaged. If none fits, num1 runs past Count and the
+                // method returns without unmortgaging anything.
                 var__pacmate_spendcheck = ((var__pacmate_pmprops == "" ? 0 : double.Parse(var__pacmate_pmprops, cul)) + double.Parse(__pacmate_pmprops[(int)(__pacmate_pmprops.Count - (var__pacmate_num1 == "" ? 0 : double.Parse(var__pacmate_num1, cul)))].ToString(), cul)).ToString(cul);
                 while (!((var__pacmate_spendcheck == "" ? 0 : double.Parse(var__pacmate_spendcheck, cul)) < (((var__pacmate_playermoney = var__player1_player[(int)(var__player1_playnum == "" ? 0 : double.Parse(var__player1_playnum, cul)), 14])) == null ? 0 : double.Parse((var__pacmate_playermoney=="" ? "0" : var__pacmate_playermoney), cul))) && !((var__pacmate_num1 == "" ? 0 : double.Parse(var__pacmate_num1, cul)) > __pacmate_pmprops.Count))
                 {
                     var__pacmate_num1 = ((var__pacmate_num1 == "" ? 0 : double.Parse(var__pacmate_num1, cul)) + 1).ToString(cul);
+                    if ((var__pacmate_num1 == "" ? 0 : double.Parse(var__pacmate_num1, cul)) <= __pacmate_pmprops.Count)
+                    {
+                        var__pacmate_spendcheck = ((var__pacmate_pmprops == "" ? 0 : double.Parse(var__pacmate_pmprops, cul)) + double.Parse(__pacmate_pmprops[(int)(__pacmate_pmprops.Count - (var__pacmate_num1 == "" ? 0 : double.Parse(var__pacmate_num1, cul)))].ToString(), cul)).ToString(cul);
+                    }
                 }
                 if ((var__pacmate_num1 == "" ? 0 : double.Parse(var__pacmate_num1, cul)) > __pacmate_pmprops.Count)
                 {
@@ -303,10 +309,10 @@ namespace Telnorel
                 {
                     if (CompareEqual(((var__pacmate_singlespace1 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 1]) == null ? "" : var__pacmate_singlespace1), var__main_ai))
                     {
-                        // Matching is by the column 2 value, not by space index. Every mortgaged
+                        // Matching is by the column 8 value, not by space index. Every mortgaged
                         // property of the computer player that shares this value is unmortgaged in
-                        // this pass, and each is charged its own column 8 amount.
-                        if (LCompareEqual(((var__pacmate_sp1 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2]) == null ? "" : var__pacmate_sp1), __pacmate_pmprops[(int)(__pacmate_pmprops.Count - (var__pacmate_num1 == "" ? 0 : double.Parse(var__pacmate_num1, cul)))].ToString()))
+                        // this pass, and each is charged that column 8 amount.
+                        if (LCompareEqual(((var__pacmate_sp1 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 8]) == null ? "" : var__pacmate_sp1), __pacmate_pmprops[(int)(__pacmate_pmprops.Count - (var__pacmate_num1 == "" ? 0 : double.Parse(var__pacmate_num1, cul)))].ToString()))
                         {
                             if (LCompareEqual(((var__pacmate_sp2 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 9]) == null ? "" : var__pacmate_sp2), "yes"))
                             {
@@ -368,12 +374,12 @@ namespace Telnorel
                 if ((var__pacmate_houses2 == "" ? 0 : double.Parse(var__pacmate_houses2, cul)) > (var__pacmate_money == "" ? 0 : double.Parse(var__pacmate_money, cul)))
                 {
                     var__pacmate_houses3 = "0";
-                    // This runs at most 26 times, until houses3 passes 25. Only h2 changes inside
-                    // the loop; houses2 is not recomputed, so the exit test on cost depends only
-                    // on the first roll.
+                    // This runs at most 26 times, until houses3 passes 25. Each re-roll h2 sets
+                    // the cost houses2 afresh, so the loop ends on the first count that fits.
                     for (double __pacmate_buybuildings_to = 25; !((var__pacmate_houses2 == "" ? 0 : double.Parse(var__pacmate_houses2, cul)) < (var__pacmate_money == "" ? 0 : double.Parse(var__pacmate_money, cul))) && !((var__pacmate_houses3 == "" ? 0 : double.Parse(var__pacmate_houses3, cul)) > __pacmate_buybuildings_to); var__pacmate_houses3 = ((var__pacmate_houses3 == "" ? 0 : double.Parse(var__pacmate_houses3, cul)) + 1).ToString(cul))
                     {
                         var__pacmate_h2 = rnd.Next(1, (int)(var__pacmate_limit2 == "" ? 0 : double.Parse(var__pacmate_limit2, cul))).ToString(cul);
+                        var__pacmate_houses2 = ((var__pacmate_h2 == "" ? 0 : double.Parse(var__pacmate_h2, cul)) * (var__pacmate_h == "" ? 0 : double.Parse(var__pacmate_h, cul))).ToString(cul);
                     }
                     var__pacmate_houses = var__pacmate_h2;
                 }
@@ -381,8 +387,8 @@ namespace Telnorel
                 {
                     var__pacmate_houses = var__pacmate_hotels1;
                 }
-                // houses2 still holds the cost of the first roll here. An over-budget first roll
-                // therefore ends with no purchase, whatever h2 was rolled.
+                // houses2 holds the cost of the last roll here; if even that is over budget,
+                // nothing is bought.
                 if ((var__pacmate_houses2 == "" ? 0 : double.Parse(var__pacmate_houses2, cul)) > (var__pacmate_money == "" ? 0 : double.Parse(var__pacmate_money, cul)))
                 {
                     return "";
@@ -513,11 +519,11 @@ namespace Telnorel
                 while (!(var__pacmate_check1.ToLower(cul) == "true") && !LCompareEqual(var__pacmate_check2, "40"))
                 {
                     // A positive building price in column 12 marks a buildable space. The count in
-                    // column 11 must be under 6, and the price must be strictly below current
-                    // cash.
+                    // column 11 must be under the cap of 5, and the price must be strictly below
+                    // current cash.
                     if ((((var__pacmate_comes = var__main_properties[(int)(var__pacmate_check2 == "" ? 0 : double.Parse(var__pacmate_check2, cul)), 12])) == null ? 0 : double.Parse((var__pacmate_comes=="" ? "0" : var__pacmate_comes), cul)) > 0)
                     {
-                        if ((((var__pacmate_word = var__main_properties[(int)(var__pacmate_check2 == "" ? 0 : double.Parse(var__pacmate_check2, cul)), 11])) == null ? 0 : double.Parse((var__pacmate_word=="" ? "0" : var__pacmate_word), cul)) < 6)
+                        if ((((var__pacmate_word = var__main_properties[(int)(var__pacmate_check2 == "" ? 0 : double.Parse(var__pacmate_check2, cul)), 11])) == null ? 0 : double.Parse((var__pacmate_word=="" ? "0" : var__pacmate_word), cul)) < 5)
                         {
                             if ((((var__pacmate_comes1 = var__main_properties[(int)(var__pacmate_check2 == "" ? 0 : double.Parse(var__pacmate_check2, cul)), 12])) == null ? 0 : double.Parse((var__pacmate_comes1=="" ? "0" : var__pacmate_comes1), cul)) < (((var__pacmate_playermoney = var__player1_player[(int)(var__player1_playnum == "" ? 0 : double.Parse(var__player1_playnum, cul)), 14])) == null ? 0 : double.Parse((var__pacmate_playermoney=="" ? "0" : var__pacmate_playermoney), cul)))
                             {

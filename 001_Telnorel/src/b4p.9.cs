@@ -395,9 +395,9 @@ ShowError(_e,"_main_closemainprogram");return "" ;}
 string __main_playerevent_ischanged()
 {
 try {
-// Var__board_pm is "1" only while the current player label exactly matches this text. The tax and
-// property handlers use that flag to act automatically instead of asking.
-if (this.__board_player.Text=="PAC mate"){
+// Var__board_pm is "1" only while the current player label matches the computer player's name. The
+// tax and property handlers use that flag to act automatically instead of asking.
+if (this.__board_player.Text==var__main_ai){
 var__board_pm="1";
 }
 else

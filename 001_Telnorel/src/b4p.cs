@@ -135,6 +135,7 @@ using Telnorel.EnhancedControls;
         private string var__propertyform_dnclose = "";
         private string var__propertyform_propertiesversion = "";
         private string var__propertyform_issized = "";
+        private string var__propertyform_propertytimer = "";
         private string var__buyform_buyformversion = "";
         private string var__buyform_firsttime = "";
         private string var__buyform_alreadysized = "";
