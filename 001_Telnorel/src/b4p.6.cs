@@ -167,7 +167,6 @@ return "";
 }
 }
 string __player1_increaseturnsamount(string var__player1_a) {
-            string var__player1_b = "";
 try {
 var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(10d)] = (DoubleParse((var__player1_player[(Int32)(DoubleParse(var__player1_playnum)),(Int32)(10d)]) ?? "0") + DoubleParse(var__player1_a)).ToString(cul);
 return "";
