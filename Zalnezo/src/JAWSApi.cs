@@ -9,68 +9,33 @@ namespace Zalnezo
     public class JAWSApi
     {
         [DllImport("jfwapi.dll")]
-        public static extern int JFWSayString(string stp, int ie);
+        public static extern int JFWSayString(string text, int interrupt);
         /// <summary>
         /// Always returns 0, so StopTalking always reports false.
         /// </summary>
         public static int JFWStopSpeech()
         {
-            int b = 0;
-            return b;
+            return 0;
         }
         /// <summary>
         /// Always returns 0 whatever script name is given, so RunScript always reports false.
         /// </summary>
-        public static int JFWRunScript(string scn)
+        public static int JFWRunScript(string scriptName)
         {
-            int b = 0;
-            return b;
+            return 0;
         }
-        public bool speak(string sp, int imd)
+        public bool speak(string text, int interrupt)
         {
-            int j;
-            bool yep;
-            j = JAWSApi.JFWSayString(sp, imd);
             // Only a positive native result counts as success; zero or negative gives false.
-            if (j > 0)
-            {
-                yep = true;
-            }
-            else
-            {
-                yep = false;
-            }
-            return yep;
+            return JAWSApi.JFWSayString(text, interrupt) > 0;
         }
         public bool StopTalking()
         {
-            int j;
-            bool b;
-            j = JAWSApi.JFWStopSpeech();
-            if (j > 0)
-            {
-                b = true;
-            }
-            else
-            {
-                b = false;
-            }
-            return b;
+            return JAWSApi.JFWStopSpeech() > 0;
         }
-        public bool RunScript(string sctr)
+        public bool RunScript(string scriptName)
         {
-            int j;
-            bool b;
-            j = JAWSApi.JFWRunScript(sctr);
-            if (j > 0)
-            {
-                b = true;
-            }
-            else
-            {
-                b = false;
-            }
-            return b;
+            return JAWSApi.JFWRunScript(scriptName) > 0;
         }
     }
 }
