@@ -36,20 +36,20 @@ namespace Telnorel {
              ShowError(e, "_propertyform_pmselect_tick"); return "";}
         }
         string __propertyform_addhouses(string var__propertyform_a) {
-            string _propertyform_addhouses , _2_propertystatus = "", _3_rrutilcheck = "";
+            string _propertyform_addhouses , propertytype = "", rrutilcheck = "";
             try 
             {
                 {
-                    _2_propertystatus = var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 15];
+                    propertytype = var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 15];
                     // Houses are offered only for ordinary streets; a status of "utility" or
                     // "rail" in column 15 excludes them.
-                    if (!(LCompareEqual(_2_propertystatus==null ? "" : _2_propertystatus, "utility")) && !(LCompareEqual(var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 15] ?? "", "rail"))) {
-                        _3_rrutilcheck = "true";
+                    if (!(LCompareEqual(propertytype==null ? "" : propertytype, "utility")) && !(LCompareEqual(var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 15] ?? "", "rail"))) {
+                        rrutilcheck = "true";
                     }
                     else {
-                        _3_rrutilcheck = "false";
+                        rrutilcheck = "false";
                     }
-                    if (_3_rrutilcheck.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+                    if (rrutilcheck.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
                         __buyform_combobox1.Items.Add((object)"Houses");
                     } 
 
@@ -94,34 +94,34 @@ namespace Telnorel {
         /// bankruptcy.
         /// </summary>
         string __propertyform_notenoughmoney() {
-            string _propertyform_notenoughmoney , _4_notenough = "", _5_propertynum = "", _6_propertyowner1 = "", _7_propertystatus = "";
+            string _propertyform_notenoughmoney , canmortgage = "", propertynum = "", propertyowner = "", propertystatus = "";
             try 
             {
                 {
-                    _5_propertynum = "0";
-                    _4_notenough = "0";
+                    propertynum = "0";
+                    canmortgage = "0";
                     // Scans property indices 0 through 39, stopping early at the first hit.
-                    while (!(LCompareEqual(_5_propertynum, "40")) && !(LCompareEqual(_4_notenough, "1"))) {
-                        if ((_6_propertyowner1 = var__main_properties[(int) (_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)), 1])!=null) {
-                            _6_propertyowner1 = var__main_properties[(int) (_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)), 1];
+                    while (!(LCompareEqual(propertynum, "40")) && !(LCompareEqual(canmortgage, "1"))) {
+                        if ((propertyowner = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 1])!=null) {
+                            propertyowner = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 1];
                         }
                         else {
-                            _6_propertyowner1 = "";
+                            propertyowner = "";
                         }
                         // A property counts only if its owner (column 1) matches the current
                         // player's name (player column 0) and its mortgage flag (column 9) is
                         // "no".
-                        if (CompareEqual(_6_propertyowner1, var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 0] ?? "")) {
-                            _7_propertystatus = var__main_properties[(int) (_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)), 9];
-                            if (LCompareEqual(_7_propertystatus==null ? "" : _7_propertystatus, "no")) {
-                                _4_notenough = "1";
+                        if (CompareEqual(propertyowner, var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 0] ?? "")) {
+                            propertystatus = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 9];
+                            if (LCompareEqual(propertystatus==null ? "" : propertystatus, "no")) {
+                                canmortgage = "1";
                             }
                         }
-                        _5_propertynum = (((_5_propertynum == "" ? 0d : double.Parse(_5_propertynum, cul)) + 1d)).ToString(cul);
+                        propertynum = (((propertynum == "" ? 0d : double.Parse(propertynum, cul)) + 1d)).ToString(cul);
                     }
                     // If the player still owns an unmortgaged property, they are told to mortgage
                     // it; only when none is left does the player go bankrupt.
-                    if (LCompareEqual(_4_notenough, "1")) {
+                    if (LCompareEqual(canmortgage, "1")) {
                         ((int) MessageBox.Show("You still do not have enough money and you still have some properties to mortgage.", "not enough money", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
                         _propertyform_notenoughmoney = "";
                         return _propertyform_notenoughmoney;
@@ -141,17 +141,17 @@ namespace Telnorel {
              ShowError(e, "_propertyform_notenoughmoney"); return "";}
         }
         string __buyform_buy_click() {
-            string _buyform_buy_click , _9_cost = "", _10_houseshotelsend = "", _11_checkbox4 = "", _13_hotelcost = "", _17_housecost = "";
+            string _buyform_buy_click , cost = "", houseshotelsend = "", housesanswer = "", hotelanswer = "", houseword = "";
             try 
             {
                 {
-                    _9_cost = "0";
+                    cost = "0";
                     if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Houses") {
                         // Houses after purchase = chosen amount + houses already built, e.g. 3
                         // chosen on a property with 2 gives 5, which is over 4 and is refused
                         // below.
-                        _10_houseshotelsend = ((double) (__buyform_num1.Value) + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11], cul))).ToString(cul);
-                        if (((_10_houseshotelsend == "" ? 0d : double.Parse(_10_houseshotelsend, cul)) > 4d)) {
+                        houseshotelsend = ((double) (__buyform_num1.Value) + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11], cul))).ToString(cul);
+                        if (((houseshotelsend == "" ? 0d : double.Parse(houseshotelsend, cul)) > 4d)) {
                             ((int) MessageBox.Show("You do not have enough room for that many houses. Try a lesser number", "Too Many Houses", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
                             _buyform_buy_click = "";
                             return _buyform_buy_click;
@@ -159,8 +159,8 @@ namespace Telnorel {
                         // Cost = per-building price (column 12) × chosen amount, e.g. 50 × 3 =
                         // 150; compared against the player's cash in column 14 of the player
                         // table.
-                        _9_cost = ((var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul)) * (double) (__buyform_num1.Value)).ToString(cul);
-                        if ((_9_cost == "" ? 0d : double.Parse(_9_cost, cul)) > (var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 14]==null ? 0d : double.Parse(var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 14]==""?"0":var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 14], cul))) {
+                        cost = ((var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul)) * (double) (__buyform_num1.Value)).ToString(cul);
+                        if ((cost == "" ? 0d : double.Parse(cost, cul)) > (var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 14]==null ? 0d : double.Parse(var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 14]==""?"0":var__player1_player[(int) (var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)), 14], cul))) {
                             ((int) MessageBox.Show("You can not afford that many houses. Try a lesser number, or try again later.", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
                             _buyform_buy_click = "";
                             return _buyform_buy_click;
@@ -168,21 +168,21 @@ namespace Telnorel {
                         else {
                             // Same product as the affordability check, recomputed in the other
                             // operand order; the result is identical.
-                            _9_cost = ((double) (__buyform_num1.Value) * (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul))).ToString(cul);
+                            cost = ((double) (__buyform_num1.Value) * (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==null ? 0d : double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12]==""?"0":var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul))).ToString(cul);
                             if ((double) (__buyform_num1.Value) > 1d) {
-                                _17_housecost = "houses";
+                                houseword = "houses";
                             } 
                             else {
-                                _17_housecost = "house";
+                                houseword = "house";
                             }
 
                             // The count and the word "house"/"houses" are joined with no space
                             // between them.
-                            _11_checkbox4 = ((int) MessageBox.Show("You are going to buy " + __buyform_num1.Value.ToString(cul) + _17_housecost + " for a total dollar value of " + _9_cost + ". Do you want to proceed with your transaction?", "Transaction", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                            housesanswer = ((int) MessageBox.Show("You are going to buy " + __buyform_num1.Value.ToString(cul) + houseword + " for a total dollar value of " + cost + ". Do you want to proceed with your transaction?", "Transaction", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
                             // 6 is the numeric value of DialogResult.Yes; any other answer leaves
                             // money and houses unchanged.
-                            if (LCompareEqual(_11_checkbox4, "6")) {
-                                __player1_decreasemoney(_9_cost);
+                            if (LCompareEqual(housesanswer, "6")) {
+                                __player1_decreasemoney(cost);
                                 this.Other.Sound(Path.Combine(b4pdir, "Construction site.wav"));
                                 // Blocks the UI thread for four seconds while the sound plays; the
                                 // form does not respond during this time.
@@ -212,8 +212,8 @@ namespace Telnorel {
                         if (__buyform_checknumberofhouses() != "true") {
                             return "";
                         }
-                        _13_hotelcost = ((int) MessageBox.Show("You are buying a hotel for $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12] ?? "") + " to proceed click yes or click no to cancel", "Buying Hotel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
-                        if (LCompareEqual(_13_hotelcost, "6")) {
+                        hotelanswer = ((int) MessageBox.Show("You are buying a hotel for $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12] ?? "") + " to proceed click yes or click no to cancel", "Buying Hotel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                        if (LCompareEqual(hotelanswer, "6")) {
                             // A hotel is stored as a house count of 5, one past the 4-house
                             // maximum, so rent lookups that test 0–4 never match a hotel.
                             var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = "5";
@@ -224,8 +224,8 @@ namespace Telnorel {
                             // The hotel price is the same column 12 used per house, charged once;
                             // unlike the house path there is no affordability check before the
                             // money is taken.
-                            _9_cost = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12] ?? "";
-                            __player1_decreasemoney(_9_cost);
+                            cost = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12] ?? "";
+                            __player1_decreasemoney(cost);
                             this.Other.Sound(Path.Combine(b4pdir, "Construction site.wav"));
                             // Pauses the UI thread for 2.5 seconds while the build sound plays.
                             System.Threading.Thread.Sleep(2500);
@@ -233,13 +233,13 @@ namespace Telnorel {
                             // and one hotel leaves it; both counters are numbers kept as strings.
                             var__main_remaininghouses = ((var__main_remaininghouses == "" ? 0d : double.Parse(var__main_remaininghouses, cul)) + 4d).ToString(cul);
                             var__main_remaininghotels = ((var__main_remaininghotels == "" ? 0d : double.Parse(var__main_remaininghotels, cul)) - 1d).ToString(cul);
-                            if ((_10_houseshotelsend = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0])!=null) {
-                                _10_houseshotelsend = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0];
+                            if ((houseshotelsend = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0])!=null) {
+                                houseshotelsend = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0];
                             }
                             else {
-                                _10_houseshotelsend = "";
+                                houseshotelsend = "";
                             }
-                            ((int) MessageBox.Show(_10_houseshotelsend + " now has a rent of $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 2] ?? ""), "Property Rent", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                            ((int) MessageBox.Show(houseshotelsend + " now has a rent of $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 2] ?? ""), "Property Rent", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
                         }
                         else {
                             _buyform_buy_click = "";
@@ -261,35 +261,35 @@ namespace Telnorel {
         /// shows the result.
         /// </summary>
         string __buyform_renttest() {
-            string _buyform_renttest , _18_p = "", _19_pnumber = "";
+            string _buyform_renttest , propertynum = "", propertyname = "";
             try 
             {
                 {
-                    _18_p = var__buyform_propertynum;
+                    propertynum = var__buyform_propertynum;
                     // Maps house count (column 11) to rent: 0 → column 14, 1–4 → columns 3–6. Any
                     // other count, including 5 for a hotel, leaves column 2 as it was.
-                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "0")) {
-                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 14] ?? "";
+                    if (LCompareEqual(var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 11] ?? "", "0")) {
+                        var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 2] = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 14] ?? "";
                     }
-                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "1")) {
-                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 3] ?? "";
+                    if (LCompareEqual(var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 11] ?? "", "1")) {
+                        var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 2] = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 3] ?? "";
                     }
-                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "2")) {
-                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 4] ?? "";
+                    if (LCompareEqual(var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 11] ?? "", "2")) {
+                        var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 2] = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 4] ?? "";
                     }
-                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "3")) {
-                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 5] ?? "";
+                    if (LCompareEqual(var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 11] ?? "", "3")) {
+                        var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 2] = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 5] ?? "";
                     }
-                    if (LCompareEqual(var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 11] ?? "", "4")) {
-                        var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 6] ?? "";
+                    if (LCompareEqual(var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 11] ?? "", "4")) {
+                        var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 2] = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 6] ?? "";
                     }
-                    if ((_19_pnumber = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 0])!=null) {
-                        _19_pnumber = var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 0];
+                    if ((propertyname = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 0])!=null) {
+                        propertyname = var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 0];
                     }
                     else {
-                        _19_pnumber = "";
+                        propertyname = "";
                     }
-                    ((int) MessageBox.Show(_19_pnumber + " new rent is " + (var__main_properties[(int) (_18_p == "" ? 0d : double.Parse(_18_p, cul)), 2] ?? ""), "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                    ((int) MessageBox.Show(propertyname + " new rent is " + (var__main_properties[(int) (propertynum == "" ? 0d : double.Parse(propertynum, cul)), 2] ?? ""), "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
 
                     _buyform_renttest = "";
                     return _buyform_renttest;
@@ -298,19 +298,19 @@ namespace Telnorel {
              ShowError(e, "_buyform_renttest"); return "";}
         }
         string __buyform_sell_click() {
-            string _buyform_sell_click , _20_checkmortgage = "", _21_propertyownerp = "";
+            string _buyform_sell_click , checkmortgage = "", propertyname = "";
             try 
             {
                 {
-                    if ((_20_checkmortgage = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 9])!=null) {
-                        _20_checkmortgage = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 9];
+                    if ((checkmortgage = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 9])!=null) {
+                        checkmortgage = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 9];
                     }
                     else {
-                        _20_checkmortgage = "";
+                        checkmortgage = "";
                     }
                     // Selling anything is allowed only when the mortgage flag is exactly "no"; a
                     // missing flag counts as mortgaged and shows the payback message.
-                    if (LCompareEqual(_20_checkmortgage, "no")) {
+                    if (LCompareEqual(checkmortgage, "no")) {
                         // A selection other than the three known entries falls through without
                         // doing anything.
                         if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Houses") {
@@ -330,13 +330,13 @@ namespace Telnorel {
                         }
                     }
                     else {
-                        if ((_21_propertyownerp = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0])!=null) {
-                            _21_propertyownerp = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0];
+                        if ((propertyname = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0])!=null) {
+                            propertyname = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0];
                         }
                         else {
-                            _21_propertyownerp = "";
+                            propertyname = "";
                         }
-                        ((int) MessageBox.Show(_21_propertyownerp + " is currently mortgaged. You must pay back the mortgage value of $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 8] ?? "") + " before you can sell this property or any of it's buildings.", "Property Mortgaged", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+                        ((int) MessageBox.Show(propertyname + " is currently mortgaged. You must pay back the mortgage value of $" + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 8] ?? "") + " before you can sell this property or any of it's buildings.", "Property Mortgaged", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
                         _buyform_sell_click = "";
                         return _buyform_sell_click;
                     }
@@ -503,16 +503,16 @@ namespace Telnorel {
         /// shows Buy and Sell, Property shows only Sell.
         /// </summary>
         string __buyform_comboboxchange_tick() {
-            string _22_selected = "";
+            string selected = "";
             try 
             {
                 {
                     if (__buyform_combobox1.SelectedIndex < 0) {
                         return "";
                     }
-                    _22_selected = __buyform_combobox1.Items[__buyform_combobox1.SelectedIndex] as string;
-                    __buyform_buy.Visible = _22_selected != "Property";
-                    __buyform_num1.Visible = _22_selected == "Houses";
+                    selected = __buyform_combobox1.Items[__buyform_combobox1.SelectedIndex] as string;
+                    __buyform_buy.Visible = selected != "Property";
+                    __buyform_num1.Visible = selected == "Houses";
                     __buyform_sell.Visible = bool.Parse("true".ToLower(cul));
                     return "";
                 }
@@ -541,19 +541,19 @@ namespace Telnorel {
         /// each; the rent goes back down with the house count.
         /// </summary>
         string __buyform_sellinghouses() {
-            string _23_houses = "", _24_value = "";
+            string houses = "", value = "";
             try 
             {
                 {
-                    _23_houses = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] ?? "";
-                    if ((_23_houses == "" ? 0d : double.Parse(_23_houses, cul)) > 4d || (double) (__buyform_num1.Value) > (_23_houses == "" ? 0d : double.Parse(_23_houses, cul))) {
+                    houses = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] ?? "";
+                    if ((houses == "" ? 0d : double.Parse(houses, cul)) > 4d || (double) (__buyform_num1.Value) > (houses == "" ? 0d : double.Parse(houses, cul))) {
                         ((int) MessageBox.Show("You do not have that many houses on this property. Try a lesser number", "Too Many Houses", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
                         return "";
                     }
-                    _24_value = ((double) (__buyform_num1.Value) * double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul) / 2d).ToString(cul);
-                    if (LCompareEqual(((int) MessageBox.Show("You are going to sell " + __buyform_num1.Value.ToString(cul) + " houses for a total dollar value of " + _24_value + ". Do you want to proceed with your transaction?", "Transaction", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul), "6")) {
-                        __player1_increasemoney(_24_value);
-                        var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = ((_23_houses == "" ? 0d : double.Parse(_23_houses, cul)) - (double) (__buyform_num1.Value)).ToString(cul);
+                    value = ((double) (__buyform_num1.Value) * double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul) / 2d).ToString(cul);
+                    if (LCompareEqual(((int) MessageBox.Show("You are going to sell " + __buyform_num1.Value.ToString(cul) + " houses for a total dollar value of " + value + ". Do you want to proceed with your transaction?", "Transaction", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul), "6")) {
+                        __player1_increasemoney(value);
+                        var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = ((houses == "" ? 0d : double.Parse(houses, cul)) - (double) (__buyform_num1.Value)).ToString(cul);
                         var__main_remaininghouses = ((var__main_remaininghouses == "" ? 0d : double.Parse(var__main_remaininghouses, cul)) + (double) (__buyform_num1.Value)).ToString(cul);
                         __buyform_renttest();
                         __buyform_close_click();
@@ -568,7 +568,7 @@ namespace Telnorel {
         /// houses, which leave the bank's stock, and their rent.
         /// </summary>
         string __buyform_sellinghotel() {
-            string _25_value = "";
+            string value = "";
             try 
             {
                 {
@@ -576,9 +576,9 @@ namespace Telnorel {
                         ((int) MessageBox.Show("There is no hotel on this property.", "Selling Hotel", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
                         return "";
                     }
-                    _25_value = (double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul) / 2d).ToString(cul);
-                    if (LCompareEqual(((int) MessageBox.Show("You are selling your hotel for $" + _25_value + " to proceed click yes or click no to cancel", "Selling Hotel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul), "6")) {
-                        __player1_increasemoney(_25_value);
+                    value = (double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul) / 2d).ToString(cul);
+                    if (LCompareEqual(((int) MessageBox.Show("You are selling your hotel for $" + value + " to proceed click yes or click no to cancel", "Selling Hotel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul), "6")) {
+                        __player1_increasemoney(value);
                         var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = "4";
                         var__main_remaininghouses = ((var__main_remaininghouses == "" ? 0d : double.Parse(var__main_remaininghouses, cul)) - 4d).ToString(cul);
                         var__main_remaininghotels = ((var__main_remaininghotels == "" ? 0d : double.Parse(var__main_remaininghotels, cul)) + 1d).ToString(cul);
@@ -595,19 +595,19 @@ namespace Telnorel {
         /// sold first, at half the house price each (a hotel counts as five buildings).
         /// </summary>
         string __buyform_sellingproperty() {
-            string _26_buildings = "", _27_value = "";
+            string buildings = "", value = "";
             try 
             {
                 {
-                    _26_buildings = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] ?? "";
-                    _27_value = ((_26_buildings == "" ? 0d : double.Parse(_26_buildings, cul)) * double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul) / 2d + double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 8], cul)).ToString(cul);
-                    if (LCompareEqual(((int) MessageBox.Show("You are going to sell " + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0] ?? "") + " and its buildings to the bank for $" + _27_value + ". Do you want to proceed with your transaction?", "Selling Property", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul), "6")) {
-                        __player1_increasemoney(_27_value);
-                        if (LCompareEqual(_26_buildings, "5")) {
+                    buildings = var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] ?? "";
+                    value = ((buildings == "" ? 0d : double.Parse(buildings, cul)) * double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 12], cul) / 2d + double.Parse(var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 8], cul)).ToString(cul);
+                    if (LCompareEqual(((int) MessageBox.Show("You are going to sell " + (var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 0] ?? "") + " and its buildings to the bank for $" + value + ". Do you want to proceed with your transaction?", "Selling Property", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul), "6")) {
+                        __player1_increasemoney(value);
+                        if (LCompareEqual(buildings, "5")) {
                             var__main_remaininghotels = ((var__main_remaininghotels == "" ? 0d : double.Parse(var__main_remaininghotels, cul)) + 1d).ToString(cul);
                         }
                         else {
-                            var__main_remaininghouses = ((var__main_remaininghouses == "" ? 0d : double.Parse(var__main_remaininghouses, cul)) + (_26_buildings == "" ? 0d : double.Parse(_26_buildings, cul))).ToString(cul);
+                            var__main_remaininghouses = ((var__main_remaininghouses == "" ? 0d : double.Parse(var__main_remaininghouses, cul)) + (buildings == "" ? 0d : double.Parse(buildings, cul))).ToString(cul);
                         }
                         var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 1] = "";
                         var__main_properties[(int) (var__buyform_propertynum == "" ? 0d : double.Parse(var__buyform_propertynum, cul)), 11] = "0";
