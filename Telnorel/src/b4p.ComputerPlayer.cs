@@ -258,7 +258,7 @@ namespace Telnorel
                 // marks an opponent's property.
                 for (double __pacmate_unmortgage_form = (var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), __pacmate_unmortgage_to = 39; __pacmate_unmortgage_form <= __pacmate_unmortgage_to; var__pacmate_num = (__pacmate_unmortgage_form += 1).ToString(cul))
                 {
-                    if ((!LCompareEqual(((var__pacmate_singlespace = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 1]) == null ? "" : var__pacmate_singlespace), "") && !CompareEqual(((var__pacmate_singlespace = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 1]) == null ? "" : var__pacmate_singlespace), var__main_ai)).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+                    if ((!LCompareEqual(((var__pacmate_singlespace = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 1]) == null ? "" : var__pacmate_singlespace), "") && !CompareEqual(((var__pacmate_singlespace = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 1]) == null ? "" : var__pacmate_singlespace), var__main_ai)).ToString(cul).ToLower(cul) == "true")
                     {
                         __pacmate_spaces.Add(((var__pacmate_res = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2]) == null ? "" : var__pacmate_res));
                     }
@@ -482,7 +482,7 @@ namespace Telnorel
                 this.Other.Sound(System.IO.Path.Combine(b4pdir,"construction Site.wav"));
                 // This blocks the calling thread for two seconds after the sound starts, before
                 // control returns.
-                System.Threading.Thread.Sleep((int)(2000));
+                System.Threading.Thread.Sleep(2000);
                 return "";
             }
 

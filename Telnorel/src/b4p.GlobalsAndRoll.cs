@@ -59,7 +59,7 @@ public partial class b4p {
         __io_first.Text="";
         __io_first.BackColor=System.Drawing.Color.FromArgb(255, 255,255);
         __io_first.ForeColor=System.Drawing.Color.Black;
-        ((System.Windows.Forms.Control)htControls["_"+_lmpl_a]).Controls.Add((System.Windows.Forms.Control)__io_first);
+        ((System.Windows.Forms.Control)htControls["_"+_lmpl_a]).Controls.Add(__io_first);
         htControls.Remove(__io_first.name);
         htControls.Add(__io_first.name,__io_first);
         __io_first.AddEvents();
@@ -73,7 +73,7 @@ public partial class b4p {
         __io_second.Text="";
         __io_second.BackColor=System.Drawing.Color.FromArgb(255, 255,255);
         __io_second.ForeColor=System.Drawing.Color.Black;
-        ((System.Windows.Forms.Control)htControls["_"+_lmpl_b]).Controls.Add((System.Windows.Forms.Control)__io_second);
+        ((System.Windows.Forms.Control)htControls["_"+_lmpl_b]).Controls.Add(__io_second);
         htControls.Remove(__io_second.name);
         htControls.Add(__io_second.name,__io_second);
         __io_second.AddEvents();
@@ -91,7 +91,7 @@ public partial class b4p {
         __io_label1.Text="";
         __io_label1.BackColor=System.Drawing.Color.FromArgb(212, 208, 200);
         __io_label1.ForeColor=System.Drawing.Color.Black;
-        ((System.Windows.Forms.Control)htControls["_"+_lmpl_c]).Controls.Add((System.Windows.Forms.Control)__io_label1);
+        ((System.Windows.Forms.Control)htControls["_"+_lmpl_c]).Controls.Add(__io_label1);
         htControls.Remove(__io_label1.name);
         htControls.Add(__io_label1.name,__io_label1);
         string _lmpl_d = "_io_form1".ToLower(cul);
@@ -104,7 +104,7 @@ public partial class b4p {
         __io_label2.Text="";
         __io_label2.BackColor=System.Drawing.Color.FromArgb(212, 208, 200);
         __io_label2.ForeColor=System.Drawing.Color.Black;
-        ((System.Windows.Forms.Control)htControls["_"+_lmpl_d]).Controls.Add((System.Windows.Forms.Control)__io_label2);
+        ((System.Windows.Forms.Control)htControls["_"+_lmpl_d]).Controls.Add(__io_label2);
         htControls.Remove(__io_label2.name);
         htControls.Add(__io_label2.name,__io_label2);
         ((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__io_label1"]).Visible=bool.Parse("false".ToLower(cul));
@@ -444,7 +444,7 @@ public partial class b4p {
 			// For a human player the computer-play flag is cleared. Otherwise it is set unless
 			// column 20 of the last player slot is "1". The computer is taken to be the last
 			// player.
-			if ((!this.RCompareEqual(__board_player.Text, var__main_ai)).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+			if ((!this.RCompareEqual(__board_player.Text, var__main_ai)).ToString(cul).ToLower(cul) == "true")
 			{
 				if (this.LCompareEqual(var__board_pm, "1"))
 				{
@@ -454,7 +454,7 @@ public partial class b4p {
 			else
 			{
 				__board_p2 = var__player1_player[(int)((var__player1_numberofplayers == "" ? 0 : double.Parse(var__player1_numberofplayers, cul)) - 1), 20];
-				if ((!this.LCompareEqual(__board_p2 == null ? "" : __board_p2, "1")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+				if ((!this.LCompareEqual(__board_p2 == null ? "" : __board_p2, "1")).ToString(cul).ToLower(cul) == "true")
 				{
 					var__board_pm = "1";
 				}

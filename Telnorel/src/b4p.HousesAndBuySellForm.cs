@@ -49,8 +49,8 @@ namespace Telnorel {
                     else {
                         rrutilcheck = "false";
                     }
-                    if (rrutilcheck.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
-                        __buyform_combobox1.Items.Add((object)"Houses");
+                    if (rrutilcheck.ToString(cul).ToLower(cul) == "true") {
+                        __buyform_combobox1.Items.Add("Houses");
                     } 
 
                     _propertyform_addhouses = "";
@@ -67,7 +67,7 @@ namespace Telnorel {
                     // Hotel is offered only when the house count is at least 4; a count of 5 (an
                     // existing hotel) also passes this test.
                     if (((var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 11]==null ? 0d : double.Parse(var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 11]==""?"0":var__main_properties[(int) (var__propertyform_a == "" ? 0d : double.Parse(var__propertyform_a, cul)), 11], cul)) >= 4d)) {
-                        __buyform_combobox1.Items.Add((object)"Hotel");
+                        __buyform_combobox1.Items.Add("Hotel");
                     }
 
                     _propertyform_addhotel = "";
@@ -146,7 +146,7 @@ namespace Telnorel {
             {
                 {
                     cost = "0";
-                    if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Houses") {
+                    if ((__buyform_combobox1.Items[__buyform_combobox1.SelectedIndex] as string) == "Houses") {
                         // Houses after purchase = chosen amount + houses already built, e.g. 3
                         // chosen on a property with 2 gives 5, which is over 4 and is refused
                         // below.
@@ -207,7 +207,7 @@ namespace Telnorel {
                             }
                         }
                     }
-                    else if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Hotel") {
+                    else if ((__buyform_combobox1.Items[__buyform_combobox1.SelectedIndex] as string) == "Hotel") {
                         // A hotel is bought only on a square with four houses and no hotel yet.
                         if (__buyform_checknumberofhouses() != "true") {
                             return "";
@@ -313,17 +313,17 @@ namespace Telnorel {
                     if (LCompareEqual(checkmortgage, "no")) {
                         // A selection other than the three known entries falls through without
                         // doing anything.
-                        if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Houses") {
+                        if ((__buyform_combobox1.Items[__buyform_combobox1.SelectedIndex] as string) == "Houses") {
                             __buyform_sellinghouses();
                             _buyform_sell_click = "";
                             return _buyform_sell_click;
                         } 
-                        else if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Hotel") {
+                        else if ((__buyform_combobox1.Items[__buyform_combobox1.SelectedIndex] as string) == "Hotel") {
                             __buyform_sellinghotel();
                             _buyform_sell_click = "";
                             return _buyform_sell_click;
                         } 
-                        else if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Property") {
+                        else if ((__buyform_combobox1.Items[__buyform_combobox1.SelectedIndex] as string) == "Property") {
                             __buyform_sellingproperty();
                             _buyform_sell_click = "";
                             return _buyform_sell_click;
@@ -395,7 +395,7 @@ namespace Telnorel {
                 {
                     // Any close that did not come through the Close button, such as the window's
                     // own close box, ends the application.
-                    if ((!(var__buyform_dnclose.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+                    if ((!(var__buyform_dnclose.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true") {
                         if (mainForm != null) {
                             mainForm.Close();
                         } 
@@ -419,7 +419,7 @@ namespace Telnorel {
                 {
                     // The layout is applied once per run; the flag is never reset in these
                     // handlers, so later openings keep the first layout.
-                    if ((!(var__buyform_alreadysized.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+                    if ((!(var__buyform_alreadysized.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true") {
                         var__buyform_alreadysized = "true";
                         // The control named cancel is hidden and relabelled "Help"; the visible
                         // help control sits 5 pixels to its right.
@@ -475,7 +475,7 @@ namespace Telnorel {
                         var__buyform_firsttime = "1";
                     }
                     // A "Property" entry allows only selling, so the Buy button is hidden for it.
-                    if ((__buyform_combobox1.Items[(int) (double) (__buyform_combobox1.SelectedIndex)] as string) == "Property") {
+                    if ((__buyform_combobox1.Items[__buyform_combobox1.SelectedIndex] as string) == "Property") {
                         __buyform_buy.Visible = bool.Parse("false".ToLower(cul));
                     }
 

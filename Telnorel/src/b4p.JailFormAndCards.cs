@@ -25,7 +25,7 @@ namespace Telnorel {
 			try {
 				__board_form1.Text="";
 				__jailchoice_form1.Text="Jail";
-				if  ((!(var__jailchoice_issized.ToLower(cul)=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+				if  ((!(var__jailchoice_issized.ToLower(cul)=="true")).ToString(cul).ToLower(cul)=="true") {
 					// The flag is set first so later focus events skip the layout.
 					var__jailchoice_issized="true";
 					__jailchoice_card.Font=new Font(__jailchoice_card.Font.Name,12,__jailchoice_card.Font.Style);
@@ -84,7 +84,7 @@ namespace Telnorel {
 		private string __jailchoice_form1_close() {
 			string result=null;
 			try {
-				if  ((!(var__jailchoice_dnclose.ToLower(cul)=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+				if  ((!(var__jailchoice_dnclose.ToLower(cul)=="true")).ToString(cul).ToLower(cul)=="true") {
 					if (mainForm != null) {
 						mainForm.Close();
 					} else {

@@ -203,7 +203,7 @@ namespace Telnorel
 					{
 						var__board_propform = (2).ToString(cul);
 					}
-					if((!LCompareEqual((var__propertyform_g = var__main_properties[(int)double.Parse(__player1_getlocation(), cul), 1]) ?? "", "")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+					if((!LCompareEqual((var__propertyform_g = var__main_properties[(int)double.Parse(__player1_getlocation(), cul), 1]) ?? "", "")).ToString(cul).ToLower(cul) == "true")
 					{
 						var__board_propform = (3).ToString(cul);
 					}
@@ -392,7 +392,7 @@ namespace Telnorel
 				// Layout is applied only on the first focus; the issized flag keeps later focus
 				// events from resetting the buttons, which would hide the mortgage and unmortgage
 				// buttons again.
-				if((!(var__propertyform_issized.ToLower(cul)== "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+				if((!(var__propertyform_issized.ToLower(cul)== "true")).ToString(cul).ToLower(cul) == "true")
 				{
 					var__propertyform_issized = "true";
 					__propertyform_close.Font = new System.Drawing.Font(__propertyform_close.Font.Name, (int)12, __propertyform_close.Font.Style);
@@ -448,7 +448,7 @@ namespace Telnorel
         try{
 				// Closing the form by any route other than the close button, which sets dnclose,
 				// ends the whole program.
-				if((!(var__propertyform_dnclose.ToLower(cul)== "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+				if((!(var__propertyform_dnclose.ToLower(cul)== "true")).ToString(cul).ToLower(cul) == "true")
 				{
 					if (mainForm != null) mainForm.Close(); else CloseProgram();
 					return "";
@@ -476,17 +476,17 @@ namespace Telnorel
 					// The button swap happens only while the unmortgage button is off, so choosing
 					// a mortgaged property again does not toggle the buttons twice, and the first
 					// selection after the first-focus layout turned both off still shows it.
-					if((!(__propertyform_unmortgage.Enabled.ToString(cul).ToLower(cul)== "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+					if((!(__propertyform_unmortgage.Enabled.ToString(cul).ToLower(cul)== "true")).ToString(cul).ToLower(cul) == "true")
 					{
 						__propertyform_unmortgage.Enabled = bool.Parse("true".ToLower(cul));
 						__propertyform_unmortgage.Visible = bool.Parse("true".ToLower(cul));
 						__propertyform_mortgage.Enabled = bool.Parse("false".ToLower(cul));
 						__propertyform_mortgage.Visible = bool.Parse("false".ToLower(cul));
-						if((!(__propertyform_buyandsell.Enabled.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+						if((!(__propertyform_buyandsell.Enabled.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul) == "true")
 						{
 							__propertyform_buyandsell.Enabled = bool.Parse("false".ToLower(cul));
 						}
-						if((!(__propertyform_buyandsell.Visible.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+						if((!(__propertyform_buyandsell.Visible.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul) == "true")
 						{
 							__propertyform_buyandsell.Visible = bool.Parse("false".ToLower(cul));
 						}
@@ -494,7 +494,7 @@ namespace Telnorel
 				}
 				if(LCompareEqual((var__propertyform_g = var__main_properties[(int)double.Parse(var__propertyform_c == ""?"0":var__propertyform_c, cul), 9]) ?? "", "no"))
 				{
-					if((!(__propertyform_unmortgage.Enabled.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+					if((!(__propertyform_unmortgage.Enabled.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul) == "true")
 					{
 						__propertyform_unmortgage.Enabled = bool.Parse("false".ToLower(cul));
 						__propertyform_unmortgage.Visible = bool.Parse("false".ToLower(cul));
@@ -502,11 +502,11 @@ namespace Telnorel
 						__propertyform_mortgage.Visible = bool.Parse("true".ToLower(cul));
 						// The test is true only when buy and sell is currently off, so it is
 						// turned back on for an unmortgaged property.
-						if((!(__propertyform_buyandsell.Enabled.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul).ToLower(cul) == "false")
+						if((!(__propertyform_buyandsell.Enabled.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul) == "false")
 						{
 							__propertyform_buyandsell.Enabled = bool.Parse("true".ToLower(cul));
 						}
-						if((!(__propertyform_buyandsell.Visible.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul).ToLower(cul) == "false")
+						if((!(__propertyform_buyandsell.Visible.ToString(cul).ToLower(cul)!= "true")).ToString(cul).ToLower(cul) == "false")
 						{
 							__propertyform_buyandsell.Visible = bool.Parse("true".ToLower(cul));
 						}
@@ -517,7 +517,7 @@ namespace Telnorel
 				// unmortgaged property anyway.
 				if(LCompareEqual((var__propertyform_i = var__main_properties[(int)double.Parse(var__propertyform_c == ""?"0":var__propertyform_c, cul), 9]) ?? "", "no"))
 				{
-					if((!(__propertyform_mortgage.Enabled.ToString(cul).ToLower(cul)== "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+					if((!(__propertyform_mortgage.Enabled.ToString(cul).ToLower(cul)== "true")).ToString(cul).ToLower(cul) == "true")
 					{
 						__propertyform_mortgage.Enabled = bool.Parse("true".ToLower(cul));
 						__propertyform_mortgage.Visible = bool.Parse("true".ToLower(cul));

@@ -288,7 +288,7 @@ namespace Telnorel {
 				var__io_cls = var__io_c;
 				// The two text boxes alternate: whichever one is enabled now is hidden and
 				// disabled, and the other one receives the buffered text and the focus.
-				if ((((((CEnhancedTextBox)(htControls[("__io_first")])).Enabled.ToString(cul).ToLower(cul).ToLower(cul)) == "true"))) {
+				if ((((((CEnhancedTextBox)(htControls[("__io_first")])).Enabled.ToString(cul).ToLower(cul)) == "true"))) {
 					((CEnhancedTextBox)(htControls[("__io_second")])).Enabled = bool.Parse("true".ToLower(cul));
 					((CEnhancedTextBox)(htControls[("__io_second")])).Visible = bool.Parse("true".ToLower(cul));
 					((CEnhancedTextBox)(htControls[("__io_first")])).Visible = bool.Parse("false".ToLower(cul));
@@ -344,7 +344,7 @@ namespace Telnorel {
 				var__io_k = "2";
 				var__io_input = "true";
 				var__io_cls = var__io_c;
-				if ((((((CEnhancedTextBox)(htControls[("__io_first")])).Enabled.ToString(cul).ToLower(cul).ToLower(cul)) == "true"))) {
+				if ((((((CEnhancedTextBox)(htControls[("__io_first")])).Enabled.ToString(cul).ToLower(cul)) == "true"))) {
 					((CEnhancedTextBox)(htControls[("__io_second")])).Enabled = bool.Parse("true".ToLower(cul));
 					((CEnhancedTextBox)(htControls[("__io_second")])).Visible = bool.Parse("true".ToLower(cul));
 					((CEnhancedTextBox)(htControls[("__io_first")])).Visible = bool.Parse("false".ToLower(cul));

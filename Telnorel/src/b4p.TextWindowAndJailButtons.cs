@@ -7,7 +7,7 @@ public partial class b4p{
 try{
 Telnorel.EnhancedControls.CEnhancedTextBox senderBox = htControls[sender] as Telnorel.EnhancedControls.CEnhancedTextBox;
 // Keys are swallowed unless a prompt has armed input, so stray presses never reach the text box.
-if((!(var__io_input.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if((!(var__io_input.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true") {
 senderBox.handled = true;
 return "";
 }
@@ -29,7 +29,7 @@ var__io_lk = ((var__io_lk == "" ? 0d : double.Parse(var__io_lk, cul)) -1).ToStri
 // The character filters skip Enter (13), so a line can always be submitted whatever the filter
 // flags say.
 if(((int)var__io_key[0]).ToString(cul) != "13") {
-if((!(var__io_numbers.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if((!(var__io_numbers.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true") {
 if(char.IsDigit(var__io_key[0])) {
 // Digits are refused here whenever cPPC is "true", or when var__io_seing is empty or not above
 // zero.
@@ -39,19 +39,19 @@ return "";
 }
 }
 }
-if((!(var__io_punctuation.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if((!(var__io_punctuation.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true") {
 if(char.IsPunctuation(var__io_key[0])) {
 senderBox.handled = true;
 return "";
 }
 }
-if((!(var__io_letters.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if((!(var__io_letters.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true") {
 if(char.IsLetter(var__io_key[0])) {
 senderBox.handled = true;
 return "";
 }
 }
-if((!(var__io_controlchars.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if((!(var__io_controlchars.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true") {
 // With control characters off, anything that is not a letter, digit or punctuation is refused,
 // including space.
 if(!char.IsLetter(var__io_key[0]) && !char.IsDigit(var__io_key[0]) && !char.IsPunctuation(var__io_key[0])) {
@@ -154,13 +154,13 @@ Telnorel.EnhancedControls.CEnhancedTimer __io_go = (Telnorel.EnhancedControls.CE
 htStreams.Add("_io_d", new CStreamWriter(System.IO.Path.Combine(b4pdir,b4pdir+"\\displayed.txt"),true,System.Text.Encoding.ASCII ));
 ((StreamWriter)htStreams["_io_d"]).WriteLine(var__io_c);
 if (htStreams.Contains("_io_d")) {((IStream)htStreams["_io_d"]).Close();htStreams.Remove("_io_d");System.GC.Collect();}
-if((!(cPPC.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if((!(cPPC.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true") {
 var__io_lastext = var__io_c;
 }
 if(cPPC.ToLower(cul) == "true") {
 // The interval is given in seconds. "2.5" becomes 2500 ms, and empty gives 0.
 __io_go.Interval = (int)((var__io_i == "" ? 0d : double.Parse(var__io_i, cul))*1000);
-if(__io_first.Enabled.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if(__io_first.Enabled.ToString(cul).ToLower(cul) == "true") {
 __io_second.Enabled = bool.Parse("true".ToLower(cul));__io_second.Visible = bool.Parse("true".ToLower(cul));
 __io_first.Enabled = bool.Parse("false".ToLower(cul));
 __io_second.Text = var__io_c;
@@ -205,7 +205,7 @@ if (htStreams.Contains("_io_d")) {((IStream)htStreams["_io_d"]).Close();htStream
 ((StringsEx.StringBuilder)htControls["__io_sb"]).Append(var__io_c+"\r\n");
 // The layout is computed once, on the first untimed print. It leaves a 2% margin and uses 96% of
 // the screen. The height excludes 52*scaleY for the bottom bar.
-if((!(var__io_alreadyformatted.ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if((!(var__io_alreadyformatted.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true") {
 var__io_alreadyformatted = "true";
 Telnorel.EnhancedControls.CEnhancedTextBox __io_first = (Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__io_first"];
 Telnorel.EnhancedControls.CEnhancedTextBox __io_second = (Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__io_second"];
@@ -223,7 +223,7 @@ return "";
 }
         private string __io_thisform_gotfocus(){
 try{
-if(((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__io_first"]).Enabled.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if(((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__io_first"]).Enabled.ToString(cul).ToLower(cul) == "true") {
 ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__io_first"]).Focus();
 } else {
 ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__io_second"]).Focus();
@@ -243,7 +243,7 @@ if (htStreams.Contains("_io_c")) {((IStream)htStreams["_io_c"]).Close();htStream
 Telnorel.EnhancedControls.CEnhancedLabel __io_label1 = (Telnorel.EnhancedControls.CEnhancedLabel)htControls["__io_label1"];
 Telnorel.EnhancedControls.CEnhancedLabel __io_label2 = (Telnorel.EnhancedControls.CEnhancedLabel)htControls["__io_label2"];
 Telnorel.EnhancedControls.CEnhancedTimer __io_go = (Telnorel.EnhancedControls.CEnhancedTimer)htControls["__io_go"];
-if(__io_label1.MyEnabled.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if(__io_label1.MyEnabled.ToString(cul).ToLower(cul) == "true") {
 __io_label2.MyEnabled = bool.Parse("true".ToLower(cul));
 __io_label2.Refresh();
 __io_label2.Visible = bool.Parse("true".ToLower(cul));
@@ -379,7 +379,7 @@ try{
 var__jailchoice_p = var__player1_player[(int)(var__player1_playnum == "" ? 0d : double.Parse(var__player1_playnum, cul)),14];
 // Column 14 holds the player's money. Null or empty counts as 0, so the fine of 50 is unaffected.
 if((var__jailchoice_p == null ? 0d : double.Parse(var__jailchoice_p == ""?"0":var__jailchoice_p, cul)) < 50) {
-if((!LCompareEqual(var__board_pm, "1")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if((!LCompareEqual(var__board_pm, "1")).ToString(cul).ToLower(cul) == "true") {
 var__jailchoice_ill = ((int)MessageBox.Show("You do not have enough money to pay the fine. Would you like to mortgage some properties?", "Can't Pay Fine", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
 // 6 is DialogResult.Yes. It opens the property list in mode "2" for mortgaging, while No leaves
 // the player in jail.
