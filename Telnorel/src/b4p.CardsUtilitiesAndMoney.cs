@@ -289,7 +289,7 @@ namespace Telnorel
         // if the user presses Roll on the Utilities form this subroutine makes sure the subsequent rent is distributed
         private string __utilities_roll_click()
         {
-            string utto = "";
+            string multiplier = "";
             string ded = "";
             string payout = "";
             string bankrupt1 = "";
@@ -309,20 +309,20 @@ namespace Telnorel
                 // rnd.Next(1, 7) gives 1 to 6, because the upper bound is exclusive.
                 __utilities_dice1.Text = rnd.Next(1, 7).ToString(cul);
                 __utilities_dice2.Text = rnd.Next(1, 7).ToString(cul);
-                utto = "0";
+                multiplier = "0";
                 playervar = var__main_properties[12, 1] == null ? "" : var__main_properties[12, 1];
                 playervar2 = var__main_properties[28, 1] == null ? "" : var__main_properties[28, 1];
                 // Squares 12 and 28 are compared. If both have the same owner value the multiplier
                 // is 10, otherwise 4. Example: a roll of 3 and 4 makes 7, so rent is 70 or 28.
                 if (CompareEqual(playervar, playervar2))
                 {
-                    utto = "10";
+                    multiplier = "10";
                 }
                 else
                 {
-                    utto = "4";
+                    multiplier = "4";
                 }
-                __utilities_total.Text = ((double.Parse(__utilities_dice1.Text, cul) + double.Parse(__utilities_dice2.Text, cul)) * (string.IsNullOrEmpty(utto) ? 0d : double.Parse(utto, cul))).ToString(cul);
+                __utilities_total.Text = ((double.Parse(__utilities_dice1.Text, cul) + double.Parse(__utilities_dice2.Text, cul)) * (string.IsNullOrEmpty(multiplier) ? 0d : double.Parse(multiplier, cul))).ToString(cul);
                 // A card-triggered visit always uses 10 times the roll, whatever the ownership.
                 // The flag is then reset so the next visit uses normal rules.
                 if (var__utilities_fromcard.ToLower(cul) == "true")

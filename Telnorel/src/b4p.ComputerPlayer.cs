@@ -417,7 +417,7 @@ namespace Telnorel
             string var__pacmate_hotels = "";
             string var__pacmate_h1 = "";
             string var__pacmate_comes = "";
-            string var__pacmate_bylotsofname = "";
+            string var__pacmate_squarename = "";
             string var__pacmate_comes1 = "";
             string var__pacmate_comes2 = "";
             string var__pacmate_comes3 = "";
@@ -451,33 +451,33 @@ namespace Telnorel
                 // 1..5 leaves the rent unchanged.
                 if (LCompareEqual(((var__pacmate_comes3 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 11]) == null ? "" : var__pacmate_comes3), "1"))
                 {
-                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_bylotsofname = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 3]) == null ? "" : var__pacmate_bylotsofname);
+                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_squarename = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 3]) == null ? "" : var__pacmate_squarename);
                 }
                 if (LCompareEqual(((var__pacmate_comes4 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 11]) == null ? "" : var__pacmate_comes4), "2"))
                 {
-                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_bylotsofname = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 4]) == null ? "" : var__pacmate_bylotsofname);
+                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_squarename = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 4]) == null ? "" : var__pacmate_squarename);
                 }
                 if (LCompareEqual(((var__pacmate_comes5 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 11]) == null ? "" : var__pacmate_comes5), "3"))
                 {
-                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_bylotsofname = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 5]) == null ? "" : var__pacmate_bylotsofname);
+                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_squarename = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 5]) == null ? "" : var__pacmate_squarename);
                 }
                 if (LCompareEqual(((var__pacmate_comes6 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 11]) == null ? "" : var__pacmate_comes6), "4"))
                 {
-                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_bylotsofname = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 6]) == null ? "" : var__pacmate_bylotsofname);
+                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_squarename = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 6]) == null ? "" : var__pacmate_squarename);
                 }
                 if (LCompareEqual(((var__pacmate_comes7 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 11]) == null ? "" : var__pacmate_comes7), "5"))
                 {
-                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_bylotsofname = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 7]) == null ? "" : var__pacmate_bylotsofname);
+                    var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2] = ((var__pacmate_squarename = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 7]) == null ? "" : var__pacmate_squarename);
                 }
                 // The only difference between these two messages is the singular or plural wording
                 // of "house".
                 if ((var__pacmate_b == "" ? 0 : double.Parse(var__pacmate_b, cul)) > 1)
                 {
-                    ((int)System.Windows.Forms.MessageBox.Show((var__main_ai + " has purchased " + var__pacmate_b + (" houses") + " on " + ((var__pacmate_bylotsofname = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 0]) == null ? "" : var__pacmate_bylotsofname) + " which now has a rent of $" + ((var__pacmate_comes6 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2]) == null ? "" : var__pacmate_comes6)), "Bought Houses", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+                    ((int)System.Windows.Forms.MessageBox.Show((var__main_ai + " has purchased " + var__pacmate_b + (" houses") + " on " + ((var__pacmate_squarename = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 0]) == null ? "" : var__pacmate_squarename) + " which now has a rent of $" + ((var__pacmate_comes6 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2]) == null ? "" : var__pacmate_comes6)), "Bought Houses", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
                 }
                 else
                 {
-                    ((int)System.Windows.Forms.MessageBox.Show((var__main_ai + " has purchased " + var__pacmate_b + (" house") + " on " + ((var__pacmate_bylotsofname = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 0]) == null ? "" : var__pacmate_bylotsofname) + " which now has a rent of $" + ((var__pacmate_comes6 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2]) == null ? "" : var__pacmate_comes6)), "Bought Houses", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+                    ((int)System.Windows.Forms.MessageBox.Show((var__main_ai + " has purchased " + var__pacmate_b + (" house") + " on " + ((var__pacmate_squarename = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 0]) == null ? "" : var__pacmate_squarename) + " which now has a rent of $" + ((var__pacmate_comes6 = var__main_properties[(int)(var__pacmate_num == "" ? 0 : double.Parse(var__pacmate_num, cul)), 2]) == null ? "" : var__pacmate_comes6)), "Bought Houses", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
                 }
                 this.Other.Sound(System.IO.Path.Combine(b4pdir,"construction Site.wav"));
                 // This blocks the calling thread for two seconds after the sound starts, before
