@@ -358,7 +358,7 @@ namespace Telnorel {
 				}
 				// The "0" pushed at load marks the bottom of the chest deck; the deck is
 				// reshuffled once that entry is on top.
-				if  (((string)(__cards_cheststack.Peek() as string))==("0" as string)) {
+				if  ((__cards_cheststack.Peek() as string)=="0") {
 					__cards_shufflestack2();
 				}
 				result="";
@@ -535,7 +535,7 @@ namespace Telnorel {
 				}
 				// The "0" pushed at load marks the bottom of the chance deck; the deck is
 				// reshuffled once that entry is on top.
-				if  (((string)(__cards_chancestack.Peek() as string))==("0" as string)) {
+				if  ((__cards_chancestack.Peek() as string)=="0") {
 					__cards_shufflestack1();
 				}
 				result="";
